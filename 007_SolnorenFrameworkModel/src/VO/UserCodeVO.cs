@@ -1,0 +1,7 @@
+namespace Solnoren.Framework.Model.VO
+{
+    public class UserCodeVO
+    {
+        public string codeList { get; set; }
+    }
+}
