@@ -21,6 +21,13 @@ namespace nppapyrusLib
         #region Method
         
         /// <summary>
+        /// src, changeRedactFontSizeFromAnnotName, unselectAllRedactItem(InAllPage),
+        /// quanetoMainWindowsDebugTestFunction1/2 and enableTool come from the newer type library
+        /// that 006 wraps; their DispIds are not known, so they carry none and are bound by name.
+        /// </summary>
+        string src { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+        
+        /// <summary>
         /// set font path
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -875,6 +882,9 @@ namespace nppapyrusLib
         [DispId(122)]
         void changeRedactIdentityFromAnnotName([In()] [MarshalAs(UnmanagedType.BStr)] string p_annotName, [In()] [MarshalAs(UnmanagedType.BStr)] string p_identity);
         
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void changeRedactFontSizeFromAnnotName([In()] [MarshalAs(UnmanagedType.BStr)] string p_annotName, [In()] int p_fontsize);
+        
         /// <summary>
         /// '     * 2025-05-27 : Remove redact(redaction only)
         /// </summary>
@@ -1712,6 +1722,21 @@ namespace nppapyrusLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(243)]
         void emitCustomAction();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void unselectAllRedactItemInAllPage();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void unselectAllRedactItem([In()] int p_pageNo);
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void quanetoMainWindowsDebugTestFunction1();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void quanetoMainWindowsDebugTestFunction2();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void enableTool([In()] bool p_enable);
         
         /// <summary>
         /// 2026-03-31 : about

@@ -21,6 +21,8 @@ namespace nppapyrusLib
 	public class PapyrusPlugInClass : IPapyrusPlugIn, PapyrusPlugIn, IPapyrusPlugInEvents_Event
 	{
 		
+		public virtual extern string src { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] [param: In(), MarshalAs(UnmanagedType.BStr)] set; }
+		
 		/// <summary>
 		/// Each DispId must equal the dispatch ID in the type library, because late-bound calls are
 		/// routed by this number, not by name. Gaps in the sequence, such as 12 and 18, are normal
@@ -510,6 +512,9 @@ namespace nppapyrusLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void changeRedactIdentityFromAnnotName([In(), MarshalAs(UnmanagedType.BStr)] string p_annotName, [In(), MarshalAs(UnmanagedType.BStr)] string p_identity);
 		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void changeRedactFontSizeFromAnnotName([In(), MarshalAs(UnmanagedType.BStr)] string p_annotName, [In()] int p_fontsize);
+		
 		[DispId(123)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void removeRedactFromAnnotName([In(), MarshalAs(UnmanagedType.BStr)] string p_annotName);
@@ -955,6 +960,21 @@ namespace nppapyrusLib
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void emitCustomAction();
 		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void unselectAllRedactItemInAllPage();
+		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void unselectAllRedactItem([In()] int p_pageNo);
+		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void quanetoMainWindowsDebugTestFunction1();
+		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void quanetoMainWindowsDebugTestFunction2();
+		
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern void enableTool([In()] bool p_enable);
+		
 		[DispId(245)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void about();
@@ -970,5 +990,36 @@ namespace nppapyrusLib
 		[DispId(248)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void openFile_1([In(), MarshalAs(UnmanagedType.BStr)] string p_fileName);
+		
+		public virtual extern event IPapyrusPlugInEvents_enablePrintEventHandler enablePrint;
+		public virtual extern event IPapyrusPlugInEvents_pdfLoadedEventHandler pdfLoaded;
+		public virtual extern event IPapyrusPlugInEvents_broadcastCurrentPageEventHandler broadcastCurrentPage;
+		public virtual extern event IPapyrusPlugInEvents_broadcastCurrentPageNumberEventHandler broadcastCurrentPageNumber;
+		public virtual extern event IPapyrusPlugInEvents_broadcastRedactItemInfoEventHandler broadcastRedactItemInfo;
+		public virtual extern event IPapyrusPlugInEvents_broadcastAnnotDeleteEventEventHandler broadcastAnnotDeleteEvent;
+		public virtual extern event IPapyrusPlugInEvents_broadcastSnapShotSavedEventHandler broadcastSnapShotSaved;
+		public virtual extern event IPapyrusPlugInEvents_broadcastScrolledDownToTheEndEventHandler broadcastScrolledDownToTheEnd;
+		public virtual extern event IPapyrusPlugInEvents_broadcastScrolledUpToTheStartEventHandler broadcastScrolledUpToTheStart;
+		public virtual extern event IPapyrusPlugInEvents_broadcastBookmarkFinishEventEventHandler broadcastBookmarkFinishEvent;
+		public virtual extern event IPapyrusPlugInEvents_enableGoNextEventHandler enableGoNext;
+		public virtual extern event IPapyrusPlugInEvents_enableGoPreviousEventHandler enableGoPrevious;
+		public virtual extern event IPapyrusPlugInEvents_enableGoFirstEventHandler enableGoFirst;
+		public virtual extern event IPapyrusPlugInEvents_enableGoLastEventHandler enableGoLast;
+		public virtual extern event IPapyrusPlugInEvents_pdfClosedEventHandler pdfClosed;
+		public virtual extern event IPapyrusPlugInEvents_annotWidgetComboBoxValueChangedEventHandler annotWidgetComboBoxValueChanged;
+		public virtual extern event IPapyrusPlugInEvents_annotWidgetValueChangedEventHandler annotWidgetValueChanged;
+		public virtual extern event IPapyrusPlugInEvents_annotDeletedEventHandler annotDeleted;
+		public virtual extern event IPapyrusPlugInEvents_stampInsertedEventHandler stampInserted;
+		public virtual extern event IPapyrusPlugInEvents_openCompleteEventHandler openComplete;
+		public virtual extern event IPapyrusPlugInEvents_redactionAppliedEventHandler redactionApplied;
+		public virtual extern event IPapyrusPlugInEvents_tabFocusOutEventHandler tabFocusOut;
+		public virtual extern event IPapyrusPlugInEvents_acceptPrintEventHandler acceptPrint;
+		public virtual extern event IPapyrusPlugInEvents_onClickLinkIconEventHandler onClickLinkIcon;
+		public virtual extern event IPapyrusPlugInEvents_broadcastAnnotFinishEventEventHandler broadcastAnnotFinishEvent;
+		public virtual extern event IPapyrusPlugInEvents_broadcastCustomActionTriggeredEventHandler broadcastCustomActionTriggered;
+		public virtual extern event IPapyrusPlugInEvents_reachEndFocusEventHandler reachEndFocus;
+		public virtual extern event IPapyrusPlugInEvents_mouseDownEventHandler mouseDown;
+		public virtual extern event IPapyrusPlugInEvents_mouseMoveEventHandler mouseMove;
+		public virtual extern event IPapyrusPlugInEvents_mouseUpEventHandler mouseUp;
 	}
 }

@@ -210,4 +210,76 @@ namespace nppapyrusLib {
 
     [ComVisible(false)]
     public delegate void IPapyrusPlugInEvents_mouseUpEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastCurrentPageNumberEventHandler([In][MarshalAs(UnmanagedType.BStr)] string p_pageNumber);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastRedactItemInfoEventHandler([In][MarshalAs(UnmanagedType.BStr)] string p_annotName, [In][MarshalAs(UnmanagedType.BStr)] string p_contents);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastAnnotDeleteEventEventHandler([In] int p_t, [In][MarshalAs(UnmanagedType.BStr)] string p_annotName);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastSnapShotSavedEventHandler([In][Out][MarshalAs(UnmanagedType.BStr)] ref string p_path);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastBookmarkFinishEventEventHandler([In] int p_work, [In][MarshalAs(UnmanagedType.BStr)] string p_xml);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_annotWidgetValueChangedEventHandler([In][MarshalAs(UnmanagedType.BStr)] string p0, [In][MarshalAs(UnmanagedType.BStr)] string p1, [In] int p2);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_onClickLinkIconEventHandler([In][MarshalAs(UnmanagedType.BStr)] string p_name, [In][MarshalAs(UnmanagedType.BStr)] string p_url, [In][MarshalAs(UnmanagedType.BStr)] string p_page);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastAnnotFinishEventEventHandler([In] int p_type, [In][Out][MarshalAs(UnmanagedType.BStr)] ref string p_name, [In][Out][MarshalAs(UnmanagedType.BStr)] ref string p_xfdf);
+
+    [ComVisible(false)]
+    public delegate void IPapyrusPlugInEvents_broadcastCustomActionTriggeredEventHandler([In][Out][MarshalAs(UnmanagedType.BStr)] ref string p_eventName, [In][Out][MarshalAs(UnmanagedType.BStr)] ref string p_selectedText);
+
+    /// <summary>
+    /// Managed event view of IPapyrusPlugInEvents; subscribing on the COM object goes through
+    /// IPapyrusPlugInEvents_EventProvider, which advises a sink on the connection point.
+    /// </summary>
+    [ComEventInterface(typeof(IPapyrusPlugInEvents), typeof(IPapyrusPlugInEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IPapyrusPlugInEvents_Event {
+        event IPapyrusPlugInEvents_enablePrintEventHandler enablePrint;
+        event IPapyrusPlugInEvents_pdfLoadedEventHandler pdfLoaded;
+        event IPapyrusPlugInEvents_broadcastCurrentPageEventHandler broadcastCurrentPage;
+        event IPapyrusPlugInEvents_broadcastCurrentPageNumberEventHandler broadcastCurrentPageNumber;
+        event IPapyrusPlugInEvents_broadcastRedactItemInfoEventHandler broadcastRedactItemInfo;
+        event IPapyrusPlugInEvents_broadcastAnnotDeleteEventEventHandler broadcastAnnotDeleteEvent;
+        event IPapyrusPlugInEvents_broadcastSnapShotSavedEventHandler broadcastSnapShotSaved;
+        event IPapyrusPlugInEvents_broadcastScrolledDownToTheEndEventHandler broadcastScrolledDownToTheEnd;
+        event IPapyrusPlugInEvents_broadcastScrolledUpToTheStartEventHandler broadcastScrolledUpToTheStart;
+        event IPapyrusPlugInEvents_broadcastBookmarkFinishEventEventHandler broadcastBookmarkFinishEvent;
+        event IPapyrusPlugInEvents_enableGoNextEventHandler enableGoNext;
+        event IPapyrusPlugInEvents_enableGoPreviousEventHandler enableGoPrevious;
+        event IPapyrusPlugInEvents_enableGoFirstEventHandler enableGoFirst;
+        event IPapyrusPlugInEvents_enableGoLastEventHandler enableGoLast;
+        event IPapyrusPlugInEvents_pdfClosedEventHandler pdfClosed;
+        event IPapyrusPlugInEvents_annotWidgetComboBoxValueChangedEventHandler annotWidgetComboBoxValueChanged;
+        event IPapyrusPlugInEvents_annotWidgetValueChangedEventHandler annotWidgetValueChanged;
+        event IPapyrusPlugInEvents_annotDeletedEventHandler annotDeleted;
+        event IPapyrusPlugInEvents_stampInsertedEventHandler stampInserted;
+        event IPapyrusPlugInEvents_openCompleteEventHandler openComplete;
+        event IPapyrusPlugInEvents_redactionAppliedEventHandler redactionApplied;
+        event IPapyrusPlugInEvents_tabFocusOutEventHandler tabFocusOut;
+        event IPapyrusPlugInEvents_acceptPrintEventHandler acceptPrint;
+        event IPapyrusPlugInEvents_onClickLinkIconEventHandler onClickLinkIcon;
+        event IPapyrusPlugInEvents_broadcastAnnotFinishEventEventHandler broadcastAnnotFinishEvent;
+        event IPapyrusPlugInEvents_broadcastCustomActionTriggeredEventHandler broadcastCustomActionTriggered;
+        event IPapyrusPlugInEvents_reachEndFocusEventHandler reachEndFocus;
+        event IPapyrusPlugInEvents_mouseDownEventHandler mouseDown;
+        event IPapyrusPlugInEvents_mouseMoveEventHandler mouseMove;
+        event IPapyrusPlugInEvents_mouseUpEventHandler mouseUp;
+    }
+
+    /// <summary>
+    /// Coclass interface: "new PapyrusPlugIn()" creates PapyrusPlugInClass.
+    /// </summary>
+    [ComImport, Guid("B45F1299-6136-4728-ACE8-F9DB0A741C0B"), CoClass(typeof(PapyrusPlugInClass))]
+    public interface PapyrusPlugIn : IPapyrusPlugIn, IPapyrusPlugInEvents_Event {
+    }
 }

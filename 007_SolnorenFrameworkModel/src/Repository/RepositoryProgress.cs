@@ -86,12 +86,12 @@ namespace Solnoren.Framework.Model.Repository
                 // still goes into the list and the accessible name.
                 if (progressGbn != SolnorenConstEnum.NULL_CONST && solnorenConst != null)
                 {
-                    image_path = Application.StartupPath + "\\Lib\\images\\progress\\" + this.monitorRes + "\\" + solnorenConst.img + ".png";
+                    image_path = System.IO.Path.Combine(Application.StartupPath, "Lib", "images", "progress", this.monitorRes, solnorenConst.img + ".png");
                     // The .png file is tried first, then .gif. If neither exists, the Bitmap
                     // constructor throws.
                     if (new System.IO.FileInfo(image_path).Exists == false)
                     {
-                        image_path = Application.StartupPath + "\\Lib\\images\\progress\\" + this.monitorRes + "\\" + solnorenConst.img + ".gif";
+                        image_path = System.IO.Path.Combine(Application.StartupPath, "Lib", "images", "progress", this.monitorRes, solnorenConst.img + ".gif");
                     }
                     Image image = new Bitmap(image_path);
                     int y = bounds.Y;
@@ -134,9 +134,8 @@ namespace Solnoren.Framework.Model.Repository
         }
 
         /// <summary>
-        /// clickArea is an x offset from the first icon. Widths add up without the gap used in
-        /// drawing. Edges are inclusive, so on a shared edge the later icon wins, and if nothing is
-        /// hit the result is NULL_CONST.
+        /// clickArea is an x offset from the first icon. Widths add up with the gap used in
+        /// drawing. Edges are inclusive, and if nothing is hit the result is NULL_CONST.
         /// </summary>
         public SolnorenConstEnum getProgressGbn(int clickArea)
         {
@@ -150,7 +149,7 @@ namespace Solnoren.Framework.Model.Repository
                     {
                         retGbn = pVO.progress_gbn;
                     }
-                    left += pVO.image_width;
+                    left += pVO.image_width + (pVO.image_width > 0 ? (this.monitorRes == "low" ? 1 : 2) : 0);
                 }
             }
 

@@ -227,6 +227,9 @@ namespace Solnoren.Framework.Model.VO
             , bubj
             , dc
             , spo
+            , TELVOZA
+            , WEB
+            , PUBLISHER
         }
     }
 }

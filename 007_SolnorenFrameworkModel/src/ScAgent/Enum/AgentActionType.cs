@@ -42,6 +42,9 @@ namespace Solnoren.Framework.Model.ScAgent.Enum
         /// <summary>
         /// 증거 자료 종료
         /// </summary>
-        QuitEvdncAll = 8
+        QuitEvdncAll = 8,
+        Hello = 9,
+        Request = 10,
+        Response = 11
     }
 }

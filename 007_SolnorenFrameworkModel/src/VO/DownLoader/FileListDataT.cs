@@ -19,6 +19,7 @@ namespace Solnoren.Framework.Model.VO.DownLoader
             PDF,
             SDV,
             COMPRESS,
+            SOLNOREN,
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Quaneto.Cm.Util
         {
             string returnValue = string.Empty;
             string applicationPath = Application.ExecutablePath;
-            int lastPath = applicationPath.LastIndexOf(@"\");
+            int lastPath = applicationPath.LastIndexOf(Path.DirectorySeparatorChar);
             returnValue = applicationPath.Substring(0, lastPath + 1);
             return returnValue;
         }

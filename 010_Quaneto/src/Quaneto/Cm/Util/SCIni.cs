@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using IniParser;
+using IniParser.Model;
+using IniParser.Parser;
 
 namespace Quaneto.Cm.Util
 {
@@ -66,22 +69,86 @@ namespace Quaneto.Cm.Util
         /// Thin wrappers over the Win32 profile API. Relative paths are resolved against the
         /// executable's folder, because the API would otherwise look in the Windows directory.
         /// </summary>
-        [DllImport("kernel32.dll")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string Section, string Key, string Value, StringBuilder Result, int Size, string FileName);
+        [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
+        private static extern long Win32WritePrivateProfileString(string section, string key, string val, string filePath);
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int Win32GetPrivateProfileString(string Section, string Key, string Value, StringBuilder Result, int Size, string FileName);
         /// <summary>
         /// Passing 0 as the key gives a null pointer, so the API returns every key in the section
         /// as strings separated by \0.
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string Section, int Key, string Value, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 4)] byte[] Result, int Size, string FileName);
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int Win32GetPrivateProfileString(string Section, int Key, string Value, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 4)] byte[] Result, int Size, string FileName);
         /// <summary>
         /// Passing 0 as the section gives a null pointer, so the API returns every section name,
         /// separated by \0.
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(int Section, string Key, string Value, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 4)] byte[] Result, int Size, string FileName);
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int Win32GetPrivateProfileString(int Section, string Key, string Value, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.I1, SizeParamIndex = 4)] byte[] Result, int Size, string FileName);
+
+        // kernel32 exists only on Windows; elsewhere the same four calls read and write the file
+        // through ini-parser.
+        private static readonly bool onWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
+        private static IniData ReadIni(string filePath)
+        {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
+            IniDataParser parser = new IniDataParser();
+            parser.Configuration.CaseInsensitive = true;
+            parser.Configuration.AllowDuplicateKeys = true;
+            parser.Configuration.AllowDuplicateSections = true;
+            parser.Configuration.SkipInvalidLines = true;
+            return File.Exists(filePath) ? parser.Parse(File.ReadAllText(filePath, Encoding.Default)) : new IniData();
+        }
+
+        private static KeyDataCollection Keys(IniData data, string section)
+        {
+            return data.Sections.ContainsSection(section) ? data.Sections[section] : new KeyDataCollection();
+        }
+
+        private static int CopyToBuffer(string text, byte[] result, int size)
+        {
+            byte[] bytes = Encoding.Default.GetBytes(text);
+            int count = Math.Min(bytes.Length, size - 2);
+            Array.Copy(bytes, result, count);
+            return count;
+        }
+
+        private static long WritePrivateProfileString(string section, string key, string val, string filePath)
+        {
+            if (onWindows) return Win32WritePrivateProfileString(section, key, val, filePath);
+            IniData data = ReadIni(filePath);
+            if (key == null) data.Sections.RemoveSection(section);
+            else if (val == null) data[section].RemoveKey(key);
+            else data[section][key] = val;
+            new FileIniDataParser().WriteFile(filePath.Replace('\\', Path.DirectorySeparatorChar), data, Encoding.Default);
+            return 1;
+        }
+
+        private static int GetPrivateProfileString(string Section, string Key, string Value, StringBuilder Result, int Size, string FileName)
+        {
+            if (onWindows) return Win32GetPrivateProfileString(Section, Key, Value, Result, Size, FileName);
+            string text = Keys(ReadIni(FileName), Section)[Key] ?? Value;
+            text = text.Length < Size ? text : text.Substring(0, Size - 1);
+            Result.Append(text);
+            return text.Length;
+        }
+
+        private static int GetPrivateProfileString(string Section, int Key, string Value, byte[] Result, int Size, string FileName)
+        {
+            if (onWindows) return Win32GetPrivateProfileString(Section, Key, Value, Result, Size, FileName);
+            StringBuilder names = new StringBuilder();
+            foreach (KeyData keyData in Keys(ReadIni(FileName), Section)) names.Append(keyData.KeyName).Append('\0');
+            return CopyToBuffer(names.ToString(), Result, Size);
+        }
+
+        private static int GetPrivateProfileString(int Section, string Key, string Value, byte[] Result, int Size, string FileName)
+        {
+            if (onWindows) return Win32GetPrivateProfileString(Section, Key, Value, Result, Size, FileName);
+            StringBuilder names = new StringBuilder();
+            foreach (SectionData sectionData in ReadIni(FileName).Sections) names.Append(sectionData.SectionName).Append('\0');
+            return CopyToBuffer(names.ToString(), Result, Size);
+        }
 
         public static string GetIniValue(string section, string key, string filePath)
         {

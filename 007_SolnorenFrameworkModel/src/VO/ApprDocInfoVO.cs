@@ -1,0 +1,9 @@
+namespace Solnoren.Framework.Model.VO
+{
+    /// <summary>
+    /// 기안문정보.
+    /// </summary>
+    public class ApprDocInfoVO
+    {
+    }
+}

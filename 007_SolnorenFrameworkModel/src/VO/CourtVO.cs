@@ -1,0 +1,9 @@
+namespace Solnoren.Framework.Model.VO
+{
+    /// <summary>
+    /// 법원정보.
+    /// </summary>
+    public class CourtVO
+    {
+    }
+}
