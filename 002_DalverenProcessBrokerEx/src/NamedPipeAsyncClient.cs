@@ -71,10 +71,10 @@ namespace Dalveren.ProcessBrokerEx
                         mSendThread.Start();
                     }
 
-                    if (mPipeDirection == PipeDirection.InOut)
+                    if (mPipeDirection == PipeDirection.InOut && Environment.OSVersion.Platform == PlatformID.Win32NT)
                     {
                         LogWrite("<I> Command Client set PipeTransmissionMode.Message");
-                        // Message read mode is set only for InOut pipes, so IsMessageComplete is
+                        // Message read mode is set only for InOut pipes on Windows, so IsMessageComplete is
                         // only consulted for them.
                         mPipeClient.ReadMode = PipeTransmissionMode.Message;
                     }
@@ -207,7 +207,7 @@ namespace Dalveren.ProcessBrokerEx
                     {
                         bool isMessageIncomplete = false;
 
-                        if (mPipeDirection == PipeDirection.InOut)
+                        if (mPipeDirection == PipeDirection.InOut && Environment.OSVersion.Platform == PlatformID.Win32NT)
                         {
                             LogWrite(string.Format("<D> IsMessageComplete [{0}]", mPipeClient.IsMessageComplete));
                             if (!mPipeClient.IsMessageComplete)

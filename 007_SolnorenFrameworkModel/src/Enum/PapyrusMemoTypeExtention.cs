@@ -10,11 +10,11 @@ namespace Solnoren.Framework.Model.Enum
         {
             // Maps by member name, not by number. For example, Papyrus Highlight is 9, but the
             // Ecdoc member of the same name is 1.
-            var isParsed = System.Enum.IsDefined(typeof(PapyrusMemoType), subject) & System.Enum.TryParse(subject.ToString(), out EcdocMemoType ecdocMemoType);
+            var isParsed = System.Enum.TryParse(subject.ToString(), out EcdocMemoType ecdocMemoType);
             ecdocMemoType = isParsed ? ecdocMemoType : EcdocMemoType.None;
 
-            // A name with no Ecdoc counterpart, or a number with no name, ends up as None (0),
-            // which throws instead of sending code "00".
+            // A name with no Ecdoc counterpart ends up as None (0), which throws instead of
+            // sending code "00".
             if ((byte)ecdocMemoType == 0)
                 throw new System.ApplicationException("EcdocMemoType is None");
             // Pads to two digits. For example, Highlight gives "01" and Bookmark gives "11".

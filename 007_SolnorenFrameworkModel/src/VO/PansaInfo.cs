@@ -41,7 +41,6 @@ namespace Solnoren.Framework.Model.VO
             pansaFlag = false;
             chamFlag = false;
             juimFlag = false;
-            if (string.IsNullOrWhiteSpace(login.cutUserId)) return;
 
             if (this.pansaVo != null)
             {
