@@ -17,7 +17,6 @@ using static EltaVia.Quaneto.Rdr.Data.FileListData;
 
 namespace EltaVia
 {
-    public delegate void EventSDVCompressPercent(string filename, int percent);
     public delegate void EventUpdateProgressbarPercent(int percent, int currentCnt);
     #region 클래스 SolnorenDownloadManager
     public class SolnorenDownloadManager
@@ -37,7 +36,8 @@ namespace EltaVia
             Record_PDFFileDownloading,
             Record_PDFMerge,
             Record_PDFWatermark,
-            Record_PDFEncryption
+            Record_PDFEncryption,
+            BeforeDownload
         }
         // 파일 목록 다운로드 매니저
         private FileListManager m_FileListManager;
@@ -306,9 +306,10 @@ namespace EltaVia
         /// <param name="checkItems"></param>
         public void StartDownloadProcess(List<string> mergedNames, List<string> checkItems)
         {
-            // Preparation happens only right after a file list has finished downloading, or after
-            // a run has been completed or cancelled. In any other state the call does nothing.
-            if (RecordDownloadStatus == RECORDDOWNLOADSTATUS.Record_FileListDownloaded)
+            // Preparation happens only right after a file list has finished downloading, after a
+            // run has been completed or cancelled, or when the caller has set BeforeDownload. In
+            // any other state the call does nothing.
+            if (RecordDownloadStatus == RECORDDOWNLOADSTATUS.Record_FileListDownloaded || RecordDownloadStatus == RECORDDOWNLOADSTATUS.BeforeDownload)
             {
                 SCLog.Info("문서 다운로드 준비중");
                 if (SelectedDataList.Count > 0) { SelectedDataList.Clear(); }
@@ -454,7 +455,7 @@ namespace EltaVia
                         // The stage only starts while the merge state is NONE. Because a failure
                         // sets it to FAIL and a success sets it to SUCCESS, each document is
                         // merged at most once per run.
-                        if (_FileListData.GetMergeState(recordID, docName) == PROCESSSTATE.NONE)
+                        if (_FileListData.GetMergeState(recordID, docName) == 0)
                         {
                             SCLog.Info("2> PDF 문서 분리 및 병합 시작");
                             if (SetPDFDownloadStatusEvent != null)
@@ -483,7 +484,7 @@ namespace EltaVia
                         }
                         break;
                     case RECORDDOWNLOADSTATUS.Record_PDFWatermark:
-                        if (_FileListData.GetWatermarkState(recordID, docName) == PROCESSSTATE.NONE)
+                        if (_FileListData.GetWatermarkState(recordID, docName) == 0)
                         {
                             SCLog.Info("3> PDF 문서 워터마크 삽입 시작");
                             if (SetPDFDownloadStatusEvent != null)
@@ -506,7 +507,7 @@ namespace EltaVia
 
                         break;
                     case RECORDDOWNLOADSTATUS.Record_PDFEncryption:
-                        if (_FileListData.GetPDFEncryptState(recordID, docName) == PROCESSSTATE.NONE)
+                        if (_FileListData.GetPDFEncryptState(recordID, docName) == 0)
                         {
                             SCLog.Info("4> PDF 문서 암호화 시작");
                             if (SetPDFDownloadStatusEvent != null)
@@ -638,14 +639,19 @@ namespace EltaVia
                             hash["PageRange"] = "";
                             hashList.Add(hash);
 
-                            // The PageRange of the last document in a group is never set here and
-                            // stays "". PdfExtract treats a blank PageRange as a failure.
+                            // A document's PageRange is set once the next one has been loaded; the
+                            // last document of a group gets its range after the loop.
                             if (divcnt > 1 && endpage > 0)
                             {
                                 hashList[i - 1]["PageRange"] = currentpage + "-" + endpage;
                             }
 
                             files += docs[i].DocsData.RecordID + "_" + docs[i].docSerial + ".pdf;";
+                        }
+                        if (m_AxPapyrusPlugIn.loadPdfFile(path + "\\" + docs[docs.Count - 1].DocsData.RecordID + "_" + docs[docs.Count - 1].docSerial + ".pdf"))
+                        {
+                            hashList[docs.Count - 1]["PageRange"] = startpoint + "-" + (startpoint + m_AxPapyrusPlugIn.pageCount() - 1);
+                            m_AxPapyrusPlugIn.closeDoc();
                         }
                         files = files.Substring(1, files.Length - 2);
 
@@ -898,9 +904,8 @@ namespace EltaVia
 
             try
             {
-                // The merge uses a fixed pdfcmd.exe path, while bookmark and PdfSaveMergeInfo2
-                // find it through SolnorenUtil.PdfcmdCheck.
-                string pdfcmd = @"C:\PROGRA~2\ePapyrus\Papyrus-PlugIn-sc\pdfcmd.exe";
+                string pdfcmd = "";
+                Solnoren.Framework.Common.Util.SolnorenUtil.PdfcmdCheck(ref pdfcmd);
 
                 // Characters Windows does not allow in file names become '-', and spaces and tabs
                 // are removed. The caller still builds outPath from the name before this cleanup,
@@ -1075,7 +1080,8 @@ namespace EltaVia
 
             string fileName = Path.GetFileName(outPath);
             string path = Path.GetDirectoryName(outPath);
-            string pdfcmd = @"C:\PROGRA~2\ePapyrus\Papyrus-PlugIn-sc\pdfcmd.exe";
+            string pdfcmd = "";
+            Solnoren.Framework.Common.Util.SolnorenUtil.PdfcmdCheck(ref pdfcmd);
 
             Hashtable info = new Hashtable();
             info["MergedFileName"] = fileName;
@@ -1097,10 +1103,11 @@ namespace EltaVia
                 string fname = Path.GetFileNameWithoutExtension(fileName);
 
                 // The JSON is written as <merged name>.json in the merge-info temp directory.
-                // pdfcmd embeds it into the PDF under the key "docInfo", writing the output over
-                // the input.
+                // pdfcmd embeds it into the merged PDF under the key "docInfo", writing the output
+                // over the input.
                 string infoPath = outdir + @"\" + fname + @".json";
-                string mdPath = outdir + @"\" + fileName;
+                string mdPath = path + @"\" + fileName;
+                Directory.CreateDirectory(outdir);
 
                 //info 파일 저장
                 StreamWriter writer = File.CreateText(infoPath);
@@ -1267,8 +1274,8 @@ namespace EltaVia
         {
             // Once the process state is SUCCESS or FAIL, no further stage changes are made for
             // this document.
-            if (_FileListData.GetDownloadPrcoessState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == (int)PROCESSSTATE.SUCCESS
-                || _FileListData.GetDownloadPrcoessState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == (int)PROCESSSTATE.FAIL)
+            if (_FileListData.GetDownloadPrcoessState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == 1
+                || _FileListData.GetDownloadPrcoessState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == -1)
             {
                 return;
             }
@@ -1286,7 +1293,7 @@ namespace EltaVia
                         {
                             // A percent of 25 alone is not enough. The download state must also be
                             // SUCCESS, so a partly reported download does not start the merge.
-                            if (_FileListData.GetDownloadState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == PROCESSSTATE.SUCCESS)
+                            if (_FileListData.GetDownloadState(SelectedDataList[RecordCnt].DocsData.RecordID, SelectedDataList[RecordCnt].docName) == 1)
                             {
                                 RecordDownloadStatus = RECORDDOWNLOADSTATUS.Record_PDFMerge;
                                 SCLog.Info("1> PDF 문서 다운로드 완료");
@@ -1325,6 +1332,7 @@ namespace EltaVia
                                 // UpdateProcess call finds the process state non-zero and advances
                                 // the cursor.
                                 RecordDownloadStatus = RECORDDOWNLOADSTATUS.Record_PDFFileDownloadReady;
+                                _FileListData.SetPDFEncryptState(SelectedDataList[m_RecordCnt].DocsData.RecordID, SelectedDataList[m_RecordCnt].docName, PROCESSSTATE.SUCCESS);
                                 SCLog.Info("4> PDF 문서 암호화 완료");
                             }
 
@@ -1344,7 +1352,7 @@ namespace EltaVia
             string docName = SelectedDataList[m_RecordCnt].docName;
             int percentState = _FileListData.GetDownloadPrcoessState(recordID, docName);
 
-            if (percentState == (int)PROCESSSTATE.SUCCESS)
+            if (percentState == 1)
             {
                 // The SUCCESS state persists over many calls, so the Contains check makes the
                 // finished event and the CompletedDataList entry happen only once per document.
@@ -1357,7 +1365,7 @@ namespace EltaVia
                     CompletedDataList.Add(SelectedDataList[m_RecordCnt]);
                 }
             }
-            else if (percentState == (int)PROCESSSTATE.FAIL)
+            else if (percentState == -1)
             {
                 // Unlike success, the failure event is not deduplicated and fires on every call
                 // that sees FAIL for the current document.

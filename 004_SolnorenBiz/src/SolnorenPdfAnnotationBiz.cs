@@ -129,7 +129,7 @@ namespace Solnoren.Biz
             // memo leaves the container in place.
             var xeXfdf = GetXfdfElementFromDap(xdPdfDap);
 
-            if (dcdocIndctTypCd == EcdocMemoType.PdfLink)//개체 링크 작업일 경우
+            if (dcdocIndctTypCd == EcdocMemoType.Bookmark)//개체 링크 작업일 경우
             {
                 // Each "{...}" group in the link memo becomes one entry, in order. At least ten
                 // groups are needed, because group 0 is the bookmark text, 6 the target page, 8
@@ -182,7 +182,7 @@ namespace Solnoren.Biz
 
                 var xeAnnots = GetAnnotsElementFromDap(xdPdfDap);
 
-                if (dcdocIndctTypCd == EcdocMemoType.일반주석)//일반주석
+                if (dcdocIndctTypCd == EcdocMemoType.Highlight)//일반주석
                 {
                     var xeHighlight = xdPdfDap.CreateElement("highlight");
                     // The viewer numbers pages from 0 and the stored appearance from 1, so every
@@ -246,7 +246,7 @@ namespace Solnoren.Biz
 
                     xeAnnots.AppendChild(xeHighlight);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.부전지)//부전지
+                else if (dcdocIndctTypCd == EcdocMemoType.Text)//부전지
                 {
                     var xeText = xdPdfDap.CreateElement("text");
                     xeText.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -319,7 +319,7 @@ namespace Solnoren.Biz
                     xePopup.SetAttribute("open", "yes");
                     xeText.AppendChild(xePopup);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.직선주석)//직선주석
+                else if (dcdocIndctTypCd == EcdocMemoType.Line)//직선주석
                 {
                     var xeLine = xdPdfDap.CreateElement("line");
                     xeLine.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -360,7 +360,7 @@ namespace Solnoren.Biz
                     xeAnnots.AppendChild(xeLine);
 
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.펜)//펜
+                else if (dcdocIndctTypCd == EcdocMemoType.Ink)//펜
                 {
                     var xeInk = xdPdfDap.CreateElement("ink");
                     xeInk.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -420,7 +420,7 @@ namespace Solnoren.Biz
                     xeInkList.AppendChild(xeGesture);
 
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.밑줄)//밑줄
+                else if (dcdocIndctTypCd == EcdocMemoType.Underline)//밑줄
                 {
                     var xeUnderline = xdPdfDap.CreateElement("underline");
                     xeUnderline.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -488,7 +488,7 @@ namespace Solnoren.Biz
 
                     xeAnnots.AppendChild(xeUnderline);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.사각형)//사각형
+                else if (dcdocIndctTypCd == EcdocMemoType.Square)//사각형
                 {
                     var xeSquare = xdPdfDap.CreateElement("square");
                     xeSquare.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -541,7 +541,7 @@ namespace Solnoren.Biz
 
                     xeAnnots.AppendChild(xeSquare);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.원)//원
+                else if (dcdocIndctTypCd == EcdocMemoType.Circle)//원
                 {
                     var xeCircle = xdPdfDap.CreateElement("circle");
                     xeCircle.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -582,7 +582,7 @@ namespace Solnoren.Biz
 
                     xeAnnots.AppendChild(xeCircle);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.스티키) //스티키 노트
+                else if (dcdocIndctTypCd == EcdocMemoType.GlobalText) //스티키 노트
                 {
                     var xeElement = xdPdfDap.CreateElement("text");
                     xeElement.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -651,7 +651,7 @@ namespace Solnoren.Biz
 
                     xeElement.AppendChild(xePopup);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.스티키_2) //스티키 노트
+                else if (dcdocIndctTypCd == EcdocMemoType.BText) //스티키 노트
                 {
                     var xeElement = xdPdfDap.CreateElement("text");
                     xeElement.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -716,7 +716,7 @@ namespace Solnoren.Biz
 
                     xeElement.AppendChild(xePopup);
                 }
-                else if (dcdocIndctTypCd == EcdocMemoType.PdfLink2) //개체 링크 작업일 경우
+                else if (dcdocIndctTypCd == EcdocMemoType.LinkIcon) //개체 링크 작업일 경우
                 {
                     var xeLinkIcon = xdPdfDap.CreateElement("linkIcon");
                     xeLinkIcon.SetAttribute("page", (Convert.ToInt16(xdXfdfMemo.DocumentElement.Attributes["page"].InnerText) - 1).ToString());
@@ -780,7 +780,7 @@ namespace Solnoren.Biz
             // If the caller gives no program id, it is chosen from the login type.
             if (pgmId == null)
             {
-                pgmId = (loginType == LoginInfo.LoginType.ZALVINOR ? "SOLNOREN601" : "SOLNOREN401");
+                pgmId = (loginType == LoginInfo.LoginType.bubj ? "SOLNOREN601" : "SOLNOREN401");
             }
 
             // add.
@@ -796,7 +796,7 @@ namespace Solnoren.Biz
                 ,
                 stdBlngTrtYn = string.Empty
                 ,
-                prvsnYn = (annoType == PapyrusMemoType.PublicStickyNote ? "Y" : "N")
+                prvsnYn = (annoType == PapyrusMemoType.GlobalText ? "Y" : "N")
 
                 ,
                 ecdocId = ecdocId
@@ -819,7 +819,7 @@ namespace Solnoren.Biz
         {
             bool isChanged;
 
-            if (ppMemoType == PapyrusMemoType.PrivateStickyNote || ppMemoType == PapyrusMemoType.PublicStickyNote)
+            if (ppMemoType == PapyrusMemoType.Text || ppMemoType == PapyrusMemoType.GlobalText)
             {
                 // 부전지의 경우 특별한 처리가 필요.
                 // Attribute : 1. page, 2. rect, 3. *color
@@ -924,7 +924,7 @@ namespace Solnoren.Biz
 
             switch (ppMemoType)
             {
-                case PapyrusMemoType.PrivateStickyNote:
+                case PapyrusMemoType.Text:
                     // apppearance data.
                     xdAppearance = CreatePrivateStickyNoteAnnotation(xdSubjectAnnotation);
                     break;
@@ -932,7 +932,7 @@ namespace Solnoren.Biz
                     // apppearance data.
                     xdAppearance = CreateLineAnnotation(xdSubjectAnnotation);
                     break;
-                case PapyrusMemoType.Rectangle:
+                case PapyrusMemoType.Square:
                     // apppearance data.
                     xdAppearance = CreateRectangleAnnotation(xdSubjectAnnotation);
                     break;
@@ -952,15 +952,15 @@ namespace Solnoren.Biz
                     // apppearance data.
                     xdAppearance = CreatePolylineAnnotation(xdSubjectAnnotation);
                     break;
-                case PapyrusMemoType.PublicStickyNote:
+                case PapyrusMemoType.GlobalText:
                     // apppearance data.
                     xdAppearance = this.CreatePublicStickyNoteAnnotation(xdSubjectAnnotation);
                     break;
-                case PapyrusMemoType.DistributeStickyNote:
+                case PapyrusMemoType.BText:
                     // apppearance data.
                     xdAppearance = this.CreateAnnotation_AllocatedStickyNote(xdSubjectAnnotation);
                     break;
-                case PapyrusMemoType.PdfLink:
+                case PapyrusMemoType.LinkIcon:
                     // apppearance data.
                     xdAppearance = this.CreateLinkIconAnnotation(xdSubjectAnnotation);
                     break;
@@ -976,7 +976,7 @@ namespace Solnoren.Biz
 
             // A new link with no id takes the viewer's annotation name, without dashes and in
             // upper case. For example "ab-12" becomes "AB12".
-            if (ppMemoType == PapyrusMemoType.PdfLink && string.IsNullOrEmpty(ecdocMemoId))
+            if (ppMemoType == PapyrusMemoType.LinkIcon && string.IsNullOrEmpty(ecdocMemoId))
                 ecdocMemoId = xeXfdfAnnotation.Attributes["name"].Value.Replace("-", "").ToUpper();
 
             //ecdocMemo data.
@@ -1031,7 +1031,7 @@ namespace Solnoren.Biz
 
                     // Only private and public sticky notes store their body. It goes into a CDATA
                     // section, so the markup inside is kept as text.
-                    if (ppMemoType == PapyrusMemoType.PrivateStickyNote || ppMemoType == PapyrusMemoType.PublicStickyNote)
+                    if (ppMemoType == PapyrusMemoType.Text || ppMemoType == PapyrusMemoType.GlobalText)
                     {
                         var xeContents = xdEcdocMemo.CreateElement("contents");
                         xeTalk.AppendChild(xeContents);
@@ -1052,7 +1052,7 @@ namespace Solnoren.Biz
             {
                 //메모의 저장용량이 12000바이트를 넘을 경우 그냥 주석을 삭제 처리...
                 //부전지인 경우에는 부전지의 내용을 저장하지 못함을 알리면서 부전지 자체를 return
-                if (ppMemoType == PapyrusMemoType.PrivateStickyNote || ppMemoType == PapyrusMemoType.PublicStickyNote)
+                if (ppMemoType == PapyrusMemoType.Text || ppMemoType == PapyrusMemoType.GlobalText)
                 {
                     MessageBox.Show("주석 허용량을 초과하였습니다. 마지막으로 저장된 내용을 확인하실려면 F5를 눌러 기록뷰어를 재실행 하세요.");
                     return null;
@@ -2167,17 +2167,17 @@ namespace Solnoren.Biz
         /// </summary>
         static readonly IList<EcdocMemoType> _DEFAULT_READABLE_EcdocMemoTypes = new List<EcdocMemoType>
         {
-            EcdocMemoType.일반주석
-            , EcdocMemoType.부전지
-            , EcdocMemoType.직선주석
-            , EcdocMemoType.펜
-            , EcdocMemoType.밑줄
-            , EcdocMemoType.사각형
-            , EcdocMemoType.원
-            , EcdocMemoType.PdfLink
-            , EcdocMemoType.스티키
-            , EcdocMemoType.스티키_2
-            , EcdocMemoType.PdfLink2
+            EcdocMemoType.Highlight
+            , EcdocMemoType.Text
+            , EcdocMemoType.Line
+            , EcdocMemoType.Ink
+            , EcdocMemoType.Underline
+            , EcdocMemoType.Square
+            , EcdocMemoType.Circle
+            , EcdocMemoType.Bookmark
+            , EcdocMemoType.GlobalText
+            , EcdocMemoType.BText
+            , EcdocMemoType.LinkIcon
         };
 
         /// <summary>xfdf 색상을 html 색상으로 변경.</summary>

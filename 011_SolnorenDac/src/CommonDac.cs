@@ -19,9 +19,10 @@ namespace Solnoren.Dac
     {
         public static string GetLocalIPAddress()
         {
-            // Resolves the machine's own host name; DNS failures surface as exceptions from
-            // Dns.GetHostEntry.
-            var host = Dns.GetHostEntry(Dns.GetHostName());
+            // Resolves the machine's own host name; where it does not resolve there is no address
+            // to give, as for a host without an IPv4 address.
+            IPHostEntry host;
+            try { host = Dns.GetHostEntry(Dns.GetHostName()); } catch (SocketException) { return null; }
             var localIP = default(string);
             foreach (var ip in host.AddressList)
             {

@@ -47,7 +47,7 @@ namespace Solnoren.Biz.ScAgent
 
             foreach (Solnoren.Framework.Model.ScAgent.Enum.ActionTarget target in action.ActionTarget.GetFlags())
             {
-                if (target != Solnoren.Framework.Model.ScAgent.Enum.ActionTarget.NONE)
+                if (target != Solnoren.Framework.Model.ScAgent.Enum.ActionTarget.None)
                 {
                     var ipAddres = dac.Read(target);
                     if (ipAddres != null && !string.IsNullOrWhiteSpace(ipAddres.IpAddress))

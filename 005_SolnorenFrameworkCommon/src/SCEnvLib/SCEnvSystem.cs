@@ -93,7 +93,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
             {
                 env.EnvStngVal = value;
                 // STAND(비변경) or UPDATE(변경) --> UPDATE(변경)
-                if (env.RowState == SCGlbl.EnvStat.STAND
+                if (env.RowState == SCGlbl.EnvStat.SELECT
                     || env.RowState == SCGlbl.EnvStat.UPDATE)
                 {
                     env.RowState = SCGlbl.EnvStat.UPDATE;
@@ -112,7 +112,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
                     EnvStngVal = value,
                     EnvStngIndctTurn = this._envDic.Count,
                     RowState = SCGlbl.EnvStat.INSERT,
-                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.SCTP_U00005
+                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.SYSTEM
                 };
                 this._envDic.Add(key, env);
             }

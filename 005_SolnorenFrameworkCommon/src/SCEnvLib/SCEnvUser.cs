@@ -91,7 +91,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
             {
                 env.EnvStngVal = value;
                 // STAND(비변경) or UPDATE(변경) --> UPDATE(변경)
-                if (env.RowState == SCGlbl.EnvStat.STAND || env.RowState == SCGlbl.EnvStat.UPDATE)
+                if (env.RowState == SCGlbl.EnvStat.SELECT || env.RowState == SCGlbl.EnvStat.UPDATE)
                 {
                     env.RowState = SCGlbl.EnvStat.UPDATE;
                 }
@@ -117,7 +117,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
                     EnvStngVal = value,
                     EnvStngIndctTurn = this._envDic.Count,
                     RowState = SCGlbl.EnvStat.INSERT,
-                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.SCTP_U00005
+                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.USER
                 };
                 this._envDic.Add(key, env);
             }
@@ -327,7 +327,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
                     EnvStngVal = "True",
                     EnvStngIndctTurn = 1,
                     RowState = SCGlbl.EnvStat.INSERT,
-                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.SCTP_U00005
+                    EnvStngOnrDvsCd = SCGlbl.EnvStngOnrDvsCd.USER
                 }
             });
             SCEnv.SaveToDb();

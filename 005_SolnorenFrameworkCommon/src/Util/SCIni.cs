@@ -1,5 +1,9 @@
+using IniParser;
+using IniParser.Model;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using Solnoren.Framework.Common.Log;
@@ -86,27 +90,86 @@ namespace Solnoren.Framework.Common.Util {
         /// Writes go straight to the file through the Win32 profile API and create the section or
         /// key if absent. The result is not checked.
         /// </summary>
-        [DllImport("kernel32.dll")]
-        private static extern long WritePrivateProfileString(string section, string key,
+        [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
+        private static extern long WritePrivateProfileStringW32(string section, string key,
             string val, string filePath);
 
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string Section, string Key,
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int GetPrivateProfileStringW32(string Section, string Key,
              string Value, StringBuilder Result, int Size, string FileName);
         /// <summary>
         /// This overload passes the key as an int; passing 0 sends a null key, so all key names in
         /// the section are returned, separated by '\0'.
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(string Section, int Key,
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int GetPrivateProfileStringW32(string Section, int Key,
              string Value, [MarshalAs(UnmanagedType.LPArray)] byte[] Result, int Size, string FileName);
         /// <summary>
         /// This overload passes the section as an int; passing 0 sends a null section, so all
         /// section names are returned, separated by '\0'.
         /// </summary>
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileString(int Section, string Key,
+        [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
+        private static extern int GetPrivateProfileStringW32(int Section, string Key,
              string Value, [MarshalAs(UnmanagedType.LPArray)] byte[] Result, int Size, string FileName);
+
+        #region managed profile functions off Windows (kernel32 is not there)
+
+        private static readonly bool OnWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
+        private static IniData ReadIni(string filePath) {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
+            if (!File.Exists(filePath)) return new IniData();
+            var parser = new FileIniDataParser();
+            parser.Parser.Configuration.AllowDuplicateKeys = true;
+            parser.Parser.Configuration.AllowDuplicateSections = true;
+            parser.Parser.Configuration.SkipInvalidLines = true;
+            return parser.ReadFile(filePath, Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// Copies '\0'-separated names as the API does: the count excludes the final '\0', and a
+        /// list that does not fit gives Size - 2.
+        /// </summary>
+        private static int CopyNames(IEnumerable<string> names, byte[] result, int size) {
+            byte[] bytes = Encoding.ASCII.GetBytes(string.Concat((names ?? new string[0]).Select(x => x + "\0")));
+            int count = Math.Min(bytes.Length, size - 2);
+            Array.Copy(bytes, result, count);
+            return count;
+        }
+
+        private static long WritePrivateProfileString(string section, string key, string val, string filePath) {
+            if (OnWindows) return WritePrivateProfileStringW32(section, key, val, filePath);
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
+            if (!Directory.Exists(Path.GetDirectoryName(filePath))) return 0;
+            IniData data = ReadIni(filePath);
+            if (key == null) data.Sections.RemoveSection(section);
+            else if (val == null) data[section]?.RemoveKey(key);
+            else {
+                data.Sections.AddSection(section);
+                data[section][key] = val;
+            }
+            new FileIniDataParser().WriteFile(filePath, data, Encoding.UTF8);
+            return 1;
+        }
+
+        private static int GetPrivateProfileString(string Section, string Key, string Value, StringBuilder Result, int Size, string FileName) {
+            if (OnWindows) return GetPrivateProfileStringW32(Section, Key, Value, Result, Size, FileName);
+            string value = ReadIni(FileName)[Section]?[Key] ?? Value;
+            Result.Clear().Append(value.Length < Size ? value : value.Substring(0, Size - 1));
+            return Result.Length;
+        }
+
+        private static int GetPrivateProfileString(string Section, int Key, string Value, byte[] Result, int Size, string FileName) {
+            if (OnWindows) return GetPrivateProfileStringW32(Section, Key, Value, Result, Size, FileName);
+            return CopyNames(ReadIni(FileName)[Section]?.Select(x => x.KeyName), Result, Size);
+        }
+
+        private static int GetPrivateProfileString(int Section, string Key, string Value, byte[] Result, int Size, string FileName) {
+            if (OnWindows) return GetPrivateProfileStringW32(Section, Key, Value, Result, Size, FileName);
+            return CopyNames(ReadIni(FileName).Sections.Select(x => x.SectionName), Result, Size);
+        }
+
+        #endregion
 
 
         /// <summary>

@@ -31,8 +31,8 @@ namespace Solnoren.Framework.Common.Util
     public class SolnorenHttp
     {
         /// <summary>
-        /// This one event is shared by every DownloadFileAsync call. It is set at the end of
-        /// GetResponseCallback and never reset, so only the first download actually blocks on it.
+        /// This one event is shared by every DownloadFileAsync call. Each call resets it, and it is
+        /// set at the end of GetResponseCallback.
         /// </summary>
         private static ManualResetEvent allDone = new ManualResetEvent(false);
 
@@ -173,7 +173,7 @@ namespace Solnoren.Framework.Common.Util
                         requestServerLog = serverRequestServerLog.Trim().ToLower() == "true";
                 }
                 if (requestServerLog)
-                    jsonParams = jsonParams.Substring(0, jsonParams.Length - 1) + ",\"requestServerLog\":\"" + requestServerLog + "\"}";
+                    jsonParams = jsonParams.Substring(0, jsonParams.Length - 1) + (jsonParams == "{}" ? "" : ",") + "\"requestServerLog\":\"" + requestServerLog + "\"}";
             }
 
             return jsonParams;
@@ -631,6 +631,7 @@ namespace Solnoren.Framework.Common.Util
 
                 WebReqParam reqParam = new WebReqParam(request, jsonParam, filename, client, completeEvent);
 
+                allDone.Reset();
                 request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), reqParam);
                 allDone.WaitOne();
             }

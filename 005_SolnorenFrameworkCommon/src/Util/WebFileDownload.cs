@@ -79,6 +79,7 @@ namespace Solnoren.Framework.Common.Util
                 , completeEvent
                 , progressEvent);
 
+            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
             allDone.WaitOne();
         }
@@ -114,6 +115,7 @@ namespace Solnoren.Framework.Common.Util
             WebFileDownload webFileDownload = new WebFileDownload(request, byteBody, filePath
                 , client, completeEvent, progressEvent);
 
+            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
             allDone.WaitOne();
         }
@@ -218,6 +220,7 @@ namespace Solnoren.Framework.Common.Util
                 , requestParams["fileNm"].ToString()
                 , client, completeEvent, progressEvent);
 
+            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
             allDone.WaitOne();
 

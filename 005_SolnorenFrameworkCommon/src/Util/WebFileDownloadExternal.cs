@@ -80,6 +80,7 @@ namespace Solnoren.Framework.Common.Util
                 , completeEvent
                 , progressEvent);
 
+            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
             allDone.WaitOne();
         }

@@ -31,8 +31,7 @@ namespace Solnoren.Framework.Common.Util
 
         public WebFileDownloadIns()
         {
-            // The new event starts unsignaled, and no code here ever sets it. A later WaitOne on
-            // it blocks for good.
+            // The new event starts unsignaled; GetResponseCallback sets it when a download ends.
             allDone = new ManualResetEvent(false);
         }
 
@@ -128,9 +127,10 @@ namespace Solnoren.Framework.Common.Util
             // by URL.
             request.Headers.Add("SC-Token", SolnorenUtil.GetLocalToken()); //2018.1.24. 추가
             //넘어온 File path 를 다운로드 요청 정보에 세팅
-            WebFileDownload downloadIns = new WebFileDownload(request, byteBody, filePath, client, completeEvent, progressEvent);
+            WebFileDownloadIns downloadIns = new WebFileDownloadIns(request, byteBody, filePath, client, completeEvent, progressEvent);
+            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), downloadIns);
-            // Blocks the caller on the shared static event until something sets it.
+            // Blocks the caller on the shared static event until GetResponseCallback sets it.
             allDone.WaitOne();
         }
 
@@ -201,6 +201,7 @@ namespace Solnoren.Framework.Common.Util
             requestDown.Headers.Add("SC-TraceId", SCGlbl.GetSCToken());
             var testToken = SCGlbl.GetSCToken();
             WebFileDownloadIns downloadIns = new WebFileDownloadIns(requestDown, byteArray, requestParams["fileNm"].ToString(), client, completeEvent, progressEvent);
+            allDone.Reset();
             requestDown.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), downloadIns);
             allDone.WaitOne();
         }
@@ -401,6 +402,7 @@ namespace Solnoren.Framework.Common.Util
                 {
                     httpWebResponse.Close();
                 }
+                allDone.Set();
             }
         }
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-using TorriNex.Config;
 using TorriNex.Model;
-using TorriNex.Util;
 
-using SCGlbl;
+using static TorriNex.Component.SCGlbl;
 using SCComp = TorriNex.Component;
 
 namespace TorriNex.Component

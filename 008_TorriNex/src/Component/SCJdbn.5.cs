@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TorriNex.Helper;
 using TorriNex.Model;
-using static SCGlbl;
+using static TorriNex.Component.SCGlbl;
 
 namespace TorriNex.Component
 {

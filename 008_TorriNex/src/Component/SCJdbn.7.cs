@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TorriNex.Border;
 using System.Text.RegularExpressions;
 using TorriNex.Helper;
-using TorriNex.Plugin;
 using TorriNex.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SCGlbl;
+using static TorriNex.Component.SCGlbl;
 
 namespace TorriNex.Component
 {

@@ -8,7 +8,7 @@ using TorriNex.Component;
 using TorriNex.Types;
 using TorriNex.Model;
 using TorriNex.Http;
-using static SCGlbl;
+using static TorriNex.Component.SCGlbl;
 using TorriNex;
 using TorriNex.Helper;
 

@@ -1,6 +1,5 @@
 using TorriNex.Http;
 using TorriNex.Message;
-using TorriNex.Network.Clients;
 using TorriNex.Setting;
 using TorriNex.Types;
 using System;

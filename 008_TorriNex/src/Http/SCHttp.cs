@@ -494,8 +494,8 @@ namespace TorriNex.Http
 
                 if (startIndex > -1 && lastIndex > startIndex)
                 {
-                    // The length lastIndex - startIndex leaves out the header's final character.
-                    fileName = contentDisposition.Substring(startIndex, lastIndex - startIndex);
+                    // The name runs to the end of the header; quotes around it are dropped.
+                    fileName = contentDisposition.Substring(startIndex).Trim('"');
 
                     // Decodes percent-escapes, so a name sent as "%ED%8C%8C.pdf" is saved with its
                     // Korean characters.

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -209,7 +209,7 @@ namespace EltaVia.Quaneto.Rdr.Module
                                             }
 
                                         }
-                                        catch (iTextSharp.text.exceptions.BadPasswordException)
+                                        catch (iTextSharp.text.pdf.BadPasswordException)
                                         {
                                             //pdfcmd에서 보안처리된 파일로 출력되므로 amend 과정에서 BadPassword Exception 발생함
                                             //pdfcmd 호출하여 그대로 진행함
@@ -686,7 +686,8 @@ namespace EltaVia.Quaneto.Rdr.Module
                             b.Dispose();
                             g.Dispose();
 
-                            tempimg.Save(OutPath, System.Drawing.Imaging.ImageFormat.Png);
+                            // GDI+ opens the path itself, so it gets the system's separator.
+                            tempimg.Save(OutPath.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
                             tempimg.Dispose();
 
 
@@ -822,7 +823,8 @@ namespace EltaVia.Quaneto.Rdr.Module
                             b.Dispose();
                             g.Dispose();
 
-                            tempimg.Save(m_FileListData.GetTempPath(null) + "\\TempTextImage_sj.png", System.Drawing.Imaging.ImageFormat.Png);
+                            // GDI+ opens the path itself, so it gets the system's separator.
+                            tempimg.Save((m_FileListData.GetTempPath(null) + "\\TempTextImage_sj.png").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
                             tempimg.Dispose();
 
                             iTextSharp.text.Image imageFile = iTextSharp.text.Image.GetInstance(m_FileListData.GetTempPath(null) + "\\TempTextImage_sj.png");
