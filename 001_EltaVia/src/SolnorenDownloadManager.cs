@@ -807,7 +807,7 @@ namespace EltaVia
                     else if (files == ";")
                     {
                         result = true;
-                        break;
+                        continue;
                     }
 
                     files = files.Substring(1, files.Length - 2);

@@ -30,8 +30,11 @@ namespace SolnorenCaseRcrdMgmnt
 {
 	public partial class SolnorenCsRcrdMngP01 : XtraForm
 	{
-		[DllImport("user32.dll")]
-		private static extern IntPtr GetForegroundWindow();
+		[DllImport("user32.dll", EntryPoint = "GetForegroundWindow")]
+		private static extern IntPtr User32GetForegroundWindow();
+
+		// Off Windows there is no user32: message boxes are owned by the program's window.
+		private static IntPtr GetForegroundWindow() => Environment.OSVersion.Platform == PlatformID.Win32NT ? User32GetForegroundWindow() : Application.OpenForms[0].Handle;
 
 		private bool IsBackgroundWorkerRunning;
 		public bool m_IsBackgroundWorkerRunning
@@ -89,7 +92,7 @@ namespace SolnorenCaseRcrdMgmnt
             }
 			if (txtPath.Text == "")
 			{
-				txtPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify) + "\\다운로드";
+				txtPath.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify), "다운로드");
 				regKey.SetValue("DownloadPath", txtPath.Text);
 			}
 			regKey.Close();
@@ -116,12 +119,14 @@ namespace SolnorenCaseRcrdMgmnt
 
 		private void btnClose_Click(object sender, EventArgs e)
 		{
-			Application.Exit();
+			// Closed as the window's X closes it: Mono's Application.Exit raises no FormClosed.
+			Close();
 		}
 
 		private void SolnorenCsRcrdMngP01_FormClosing(object sender, FormClosingEventArgs e)
 		{
-            Application.Exit();
+            // Application.Exit closes this form again (Mono does not stop that recursion).
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
 		private void SolnorenCsRcrdMngP01_FormClosed(object sender, FormClosedEventArgs e)
@@ -242,7 +247,8 @@ namespace SolnorenCaseRcrdMgmnt
 				return false;
 			}
 
-			string PdfExtractPath = @"C:\PROGRA~2\ePapyrus\Papyrus-PlugIn-sc\pdfcmd.exe";
+			string PdfExtractPath = "";
+			Solnoren.Framework.Common.Util.SolnorenUtil.PdfcmdCheck(ref PdfExtractPath);
 
 			bool result = false;
 			string pathOfPdfFile = Path.GetDirectoryName(filePath);
@@ -299,11 +305,11 @@ namespace SolnorenCaseRcrdMgmnt
 				PdfReader reader = new PdfReader(filePath);
 				return false;
 			}
-			catch (BadPasswordException)
+			catch (iTextSharp.text.pdf.BadPasswordException)
 			{
 				return true;
 			}
-			catch(InvalidPdfException)
+			catch(IOException)    // the served iTextSharp throws a plain IOException for a file that is no PDF
 			{
 				return false;
 			}
@@ -349,7 +355,7 @@ namespace SolnorenCaseRcrdMgmnt
 							result = 1;
 						}
 					}
-					catch (BadPasswordException)
+					catch (iTextSharp.text.pdf.BadPasswordException)
 					{
 						isWrongPw = true;
 						if (i != maxInputCount)
@@ -1266,10 +1272,10 @@ namespace SolnorenCaseRcrdMgmnt
 
 					for (int pageNumber = 1; pageNumber <= num; pageNumber++)
 					{
-						var array = reader.GetPageN(pageNumber).GetAsArray(PdfName.ANNOTS);
+						var array = reader.GetPageN(pageNumber).GetAsArray(PdfName.Annots);
 						if (array != null)
 						{
-							for (int j = 0; j < array.Count(); j++)
+							for (int j = 0; j < array.Size; j++)
 							{
 								var annot = array.GetAsDict(j);
 							}

@@ -82,9 +82,9 @@ namespace Solnoren.Biz
                 string strResult = solnorenEcazDocDscdPrcsDac.saveAtrzDocDscd(param);
                 if (!String.IsNullOrEmpty(strResult))
                 {
-                    // The save reply is read from the selectAtrzSrno key and returned as its JSON
+                    // The save reply is read from the saveAtrzDocDscd key and returned as its JSON
                     // text.
-                    result = JObject.Parse(strResult)["data"]["selectAtrzSrno"].ToString();
+                    result = JObject.Parse(strResult)["data"]["saveAtrzDocDscd"].ToString();
                 }
                 SCLog.Debug("결재문서폐기 처리 종료");
 

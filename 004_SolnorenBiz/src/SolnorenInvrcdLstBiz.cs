@@ -45,8 +45,8 @@ namespace Solnoren.Biz
 
                 SCLog.Debug("조서목록조회 가공 시작");
 
-                // Unlike the other queries, there is no empty check here. A null or empty reply
-                // makes JObject.Parse throw, and the error is logged and rethrown.
+                // A null or empty reply gives the empty list, as the other queries do.
+                if (String.IsNullOrEmpty(result)) return new List<JoseoListVO>();
                 var lst = JsonConvert.DeserializeObject<List<JoseoListVO>>(JObject.Parse(result)["data"]["result"].ToString());
 
 

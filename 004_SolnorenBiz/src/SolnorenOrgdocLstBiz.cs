@@ -39,15 +39,12 @@ namespace Solnoren.Biz
 
                 string result = solnorenDac.selectOrglDocLst(param);
 
-                // The reply is parsed before the empty check, so an empty reply throws rather than
-                // yielding the empty list.
-                JObject resultJson = JObject.Parse(result);
                 IList<OrigEDocVO> resultLst = new List<OrigEDocVO>();
 
                 if (!String.IsNullOrEmpty(result))
                 {                    
                     // Throws if data.selectOrglDocLst is absent.
-                    resultLst = JsonConvert.DeserializeObject<List<OrigEDocVO>>(resultJson["data"]["selectOrglDocLst"].ToString());
+                    resultLst = JsonConvert.DeserializeObject<List<OrigEDocVO>>(JObject.Parse(result)["data"]["selectOrglDocLst"].ToString());
                 }
 
                 SCLog.Debug("조서기일별메모수정 종료");

@@ -19,7 +19,7 @@ namespace Solnoren.Biz
 {
     public class SolnorenPdfAnnotationBiz : SolnorenPdfMemoBiz
     {
-        string dangGbn;
+        string dangGbn => (DocUserId as LoginInfo)?.dangGbn;
         public LoginInfo.LoginType loginType;
         public AxnppapyrusLib.AxPapyrusPlugIn pdfViewer;
 

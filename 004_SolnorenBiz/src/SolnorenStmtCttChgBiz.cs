@@ -34,9 +34,6 @@ namespace Solnoren.Biz
                 param["reqHeader"] = reqHeaders;
                 SolnorenStmtCttChgDac solnorenDac = new SolnorenStmtCttChgDac();
                 string result = solnorenDac.updateStmtStatCd(param);
-                // The reply is parsed before the empty check, so a null or empty reply throws here
-                // instead of returning false.
-                JObject resultJson = JObject.Parse(result);
 
                 SCLog.Debug("서면진술등록(진술내용변경) 종료");
 
@@ -44,7 +41,7 @@ namespace Solnoren.Biz
                 {
                     // Any positive updated count counts as success. A count of zero or less
                     // returns false.
-                    if (JsonConvert.DeserializeObject<int>(resultJson["data"]["updateStmtStatCd"].ToString()) > 0)
+                    if (JsonConvert.DeserializeObject<int>(JObject.Parse(result)["data"]["updateStmtStatCd"].ToString()) > 0)
                     {
                         return true;
                     }

@@ -779,7 +779,7 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(dataResult))
                 {
                     JObject resultObj = JObject.Parse(dataResult);
-                    resultData = JsonConvert.DeserializeObject<bool>(resultObj["data"]["urgngcsyn"].ToString());
+                    resultData = resultObj["data"]["urgngcsyn"].ToObject<bool>();
                 }
                 SCLog.Debug("독촉사건 여부 조회 종료");
                 SCLog.Debug("--------------------------------------------------------------------------------");
@@ -826,7 +826,7 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(dataResult))
                 {
                     JObject resultObj = JObject.Parse(dataResult);
-                    resultData = JsonConvert.DeserializeObject<string>(resultObj["data"]["urgngcsyn"].ToString());
+                    resultData = resultObj["data"]["admtcsyn"].ToObject<string>();
                 }
                 SCLog.Debug("행정사건여부조회 종료");
                 SCLog.Debug("--------------------------------------------------------------------------------");
@@ -873,7 +873,7 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(dataResult))
                 {
                     JObject resultObj = JObject.Parse(dataResult);
-                    resultData = JsonConvert.DeserializeObject<string>(resultObj["data"]["fmlycsyn"].ToString());
+                    resultData = resultObj["data"]["fmlycsyn"].ToObject<string>();
                 }
                 SCLog.Debug("가사사건여부조회 종료");
                 SCLog.Debug("--------------------------------------------------------------------------------");
@@ -1464,7 +1464,7 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(result))
                 {
                     JObject resultObj = JObject.Parse(result);
-                    return JsonConvert.DeserializeObject<bool>(resultObj["data"]["selectRdngPsblYn"].ToString());
+                    return resultObj["data"]["selectRdngPsblYn"].ToObject<bool>();
                 }
                 // An empty response is treated as viewing allowed.
                 return true;
@@ -2763,14 +2763,14 @@ namespace Solnoren.Biz
                     {
                         if (!string.IsNullOrEmpty(resultObj["data"]["selectBfNxtCsNo"].Value<string>("bfCsNo")))
                         {
-                            retCsNo = JsonConvert.DeserializeObject<string>(resultObj["data"]["selectBfNxtCsNo"]["bfCsNo"].ToString());
+                            retCsNo = resultObj["data"]["selectBfNxtCsNo"]["bfCsNo"].ToObject<string>();
                         }
                     }
                     else
                     {
                         if (!string.IsNullOrEmpty(resultObj["data"]["selectBfNxtCsNo"].Value<string>("nxtCsNo")))
                         { 
-                            retCsNo = JsonConvert.DeserializeObject<string>(resultObj["data"]["selectBfNxtCsNo"]["nxtCsNo"].ToString());
+                            retCsNo = resultObj["data"]["selectBfNxtCsNo"]["nxtCsNo"].ToObject<string>();
                         }
                     }
                     
@@ -3353,11 +3353,11 @@ namespace Solnoren.Biz
                     JObject resultObj = JObject.Parse(result);
                     if (resultObj["data"]["selectRelCsInf"] != null)
                     {
-                        // The parameter is reassigned locally, so the caller's list is not
-                        // changed. Only the matching court code is returned, and the last match
-                        // wins.
-                        relSagunList = new List<RelSagunVO>();
-                        relSagunList = JsonConvert.DeserializeObject<List<RelSagunVO>>(resultObj["data"]["selectRelCsInf"].ToString());
+                        // The caller's list is refilled with the related cases. Only the matching
+                        // court code is returned, and the last match wins.
+                        relSagunList.Clear();
+                        foreach (var rel in JsonConvert.DeserializeObject<List<RelSagunVO>>(resultObj["data"]["selectRelCsInf"].ToString()))
+                            relSagunList.Add(rel);
                         foreach (var item in relSagunList)
                         {
                             if (item.reltCsNo.Equals(StringUtils.IsNullEmpty(prncstCsNo)))
@@ -3452,9 +3452,9 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(result))
                 {
                     JObject resultObj = JObject.Parse(result);
-                    if (resultObj["data"]["selectMaxDcmevdNo"]["gyulCd"] != null)
+                    if (resultObj["data"]["insertDcmevdSbmsnYn"]["gyulCd"] != null)
                     {
-                        gyulCd = resultObj["data"]["selectMaxDcmevdNo"]["gyulCd"].ToString();
+                        gyulCd = resultObj["data"]["insertDcmevdSbmsnYn"]["gyulCd"].ToString();
                     }
                 }
                 SCLog.Debug("서증제출여부등록 종료");

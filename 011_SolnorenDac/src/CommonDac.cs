@@ -485,10 +485,9 @@ namespace Solnoren.Dac
                 taskCd = param.Substring(taskIdx).Replace("taskCd=", "").Substring(0, 2);
             }
 
-            // This is a substring test on the joined list, not a match on whole codes. An empty
-            // taskCd is always contained and selects DocCmprsUrlJsd, and so does a straddling pair
-            // such as "G,".
-            if ("HG,HY,SB,GB,GS,YJ".Contains(taskCd))
+            // This is a substring test on the joined list, not a match on whole codes, so a
+            // straddling pair such as "G," selects DocCmprsUrlJsd. No task code selects DocCmprsUrl.
+            if (!string.IsNullOrEmpty(taskCd) && "HG,HY,SB,GB,GS,YJ".Contains(taskCd))
             {
                 callUrl = SolnorenHttp.GetExtraSOLNOREN("DocCmprsUrlJsd", param);
             }

@@ -132,7 +132,7 @@ namespace DevExpress.XtraGrid
         {
             var options = View.OptionsSelection;
             if (options.MultiSelectMode == Views.Grid.GridMultiSelectMode.CheckBoxRowSelect)
-                Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = options.CheckBoxSelectorField, Width = options.CheckBoxSelectorColumnWidth });
+                Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = options.CheckBoxSelectorField, Width = options.CheckBoxSelectorColumnWidth, ReadOnly = true });
             foreach (var column in View.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
                 Columns.Add(new DataGridViewTextBoxColumn
                 {
@@ -150,15 +150,12 @@ namespace DevExpress.XtraGrid
             View?.ReadSelection();
         }
 
-        /// <summary>A ticked or cleared check box selects or unselects its row at once.</summary>
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+        /// <summary>A click on a row's check box selects or unselects the row.</summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell)
-            {
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
-                View?.ReadSelection();
-            }
+            base.OnCellClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                View?.ToggleRow(e.RowIndex);
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -235,6 +232,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             object row = GetRow(rowHandle);
             if (row != null && !string.IsNullOrEmpty(OptionsSelection.CheckBoxSelectorField))
                 TypeDescriptor.GetProperties(row)[OptionsSelection.CheckBoxSelectorField].SetValue(row, value);
+        }
+
+        internal void ToggleRow(int rowHandle)
+        {
+            if (selectedRows.Contains(rowHandle))
+            {
+                UnselectRow(rowHandle);
+                return;
+            }
+            SelectRow(rowHandle);
+            SetSelectorField(rowHandle, true);
+            GridControl?.Invalidate();
         }
 
         /// <summary>Takes the selection from the selector field of the rows.</summary>

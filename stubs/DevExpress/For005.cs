@@ -261,14 +261,23 @@ namespace DevExpress.XtraBars.Docking
         internal void RaiseEndDocking(DockPanel panel) => EndDocking?.Invoke(this, new EndDockingEventArgs(panel));
     }
 
-    /// <summary>The window that holds a floating panel.</summary>
+    /// <summary>The borderless window that holds a floating panel (the panel is its bounds).</summary>
     public partial class FloatForm : Form
     {
         public FloatForm()
         {
-            FormBorderStyle = FormBorderStyle.SizableToolWindow;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
+        }
+
+        /// <summary>Moving the form drags its panel: the manager raises Docking and, unless cancelled, EndDocking.</summary>
+        protected override void OnLocationChanged(EventArgs e)
+        {
+            var panel = Controls.Count > 0 ? Controls[0] as DockPanel : null;
+            if (panel?.DockManager != null && panel.DockManager.RaiseDocking(panel, DockingStyle.Float))
+                panel.DockManager.RaiseEndDocking(panel);
+            base.OnLocationChanged(e);
         }
     }
 

@@ -264,8 +264,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
                 var delDatas = saveDatas.Where(x => x.EnvStngCd == key).SingleOrDefault();
                 if (delDatas != null)
                 {
-                    // Deletion goes through the system-level call even for user settings.
-                    result = SCEnv.DelValBySystm(delDatas);
+                    result = SCEnv.DelValByUser(delDatas);
                 }
             }
             else
@@ -274,7 +273,7 @@ namespace Solnoren.Framework.Common.SCEnvLib
                 {
                     item.RowState = SCGlbl.EnvStat.DELETE;
                 }
-                result = SCEnv.DelValBySystm(saveDatas);
+                result = SCEnv.DelValByUser(saveDatas);
             }
             if (result)
             {

@@ -100,9 +100,8 @@ namespace Solnoren.Framework.Common.Util
         /// </summary>
         public void frmMain_Move(object sender, System.EventArgs e)
         {
-            // Also runs when the move did not come from a title-bar drag. prevPoint is updated
-            // only on NonClientMouseDown, so the deltas are measured from the last mouse-down
-            // point.
+            // Also runs when the move did not come from a title-bar drag. The deltas are measured
+            // from prevPoint, the location at the last mouse-down or the last move.
             if (bMouseDown || (floatForms != null && floatForms.Count() > 0))
             {
                 // Example: the form moves from (100,50) to (130,40). That gives movingX = 30 and
@@ -134,6 +133,7 @@ namespace Solnoren.Framework.Common.Util
                     }
                 }
             }
+            prevPoint = frmMain.Location;
         }
 
         /// <summary>

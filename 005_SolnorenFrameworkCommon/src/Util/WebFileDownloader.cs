@@ -161,6 +161,10 @@ namespace Solnoren.Framework.Common.Util
                 SCLog.Error("\"" + fiDownloaded.Name + "\"파일을 다운로드하는 데에 실패하였습니다.");
                 SCLog.Error("WebException : {0}", exp.Message);
             }
+            // The url as given is tried only when the first download brought nothing, so that a
+            // failed retry cannot empty a file already downloaded.
+            fiDownloaded.Refresh();
+            if (!fiDownloaded.Exists || fiDownloaded.Length == 0)
             try
             {
                 using (WebClient webClient = new WebClient { Proxy = null })

@@ -97,9 +97,7 @@ namespace TorriNex.Component
                 }
                 else
                 {
-                    // A date that is not in the list shows this message to the user and then
-                    // returns false. Every non-holiday date pops up a dialog.
-                    throw new Exception("법원 날짜 데이터가 존재하지 않습니다.");
+                    return false;
                 }
             }
             catch (ArgumentNullException ANEx)

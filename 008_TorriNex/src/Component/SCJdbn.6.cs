@@ -643,7 +643,7 @@ namespace TorriNex.Component
         }
 
         /// <summary>
-        /// The lookup uses the current division record, not jdbnCd. Only division type "1" yields
+        /// The lookup uses the record of jdbnCd. Only division type "1" yields
         /// text. Example: upper code "B" differing from jdbnCd and named "X" gives "대등(대표:X)". When
         /// the upper code equals jdbnCd the result is "대등(대표)".
         /// </summary>
@@ -653,7 +653,7 @@ namespace TorriNex.Component
             {
                 String uprJdbnNm = "";
 
-                SCJdbnKeyData jdbnData = GetSCAllJdbn(AllJdbnIdx);
+                SCJdbnKeyData jdbnData = GetSCAllJdbn(jdbnCd, jdcpcOfcwkTaskTypCd);
 
                 if (jdbnData != null && jdbnData.JdbnTypCd.Equals("1"))
                 {

@@ -393,8 +393,8 @@ namespace TorriNex.Http
                 request.Headers.Add("SC-Pgmid", SCGlbl.GetSCPgmId());
                 request.Headers.Add("SC-Token", SCGlbl.GetSCToken());
 
-                // With an empty body no request stream is opened and ContentLength is left unset,
-                // so the POST goes out without content.
+                // With an empty body no request stream is opened and ContentLength is 0, so the
+                // POST goes out without content.
                 if (!String.IsNullOrEmpty(body))
                 {
                     byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
@@ -409,6 +409,7 @@ namespace TorriNex.Http
                         await requestStream.FlushAsync();
                     }
                 }
+                else request.ContentLength = 0; // Mono sends no length otherwise, and servers may refuse with 411.
 
                 using (WebResponse response = await request.GetResponseAsync())
                 {
@@ -580,6 +581,7 @@ namespace TorriNex.Http
                         webStream.Write(System.Text.Encoding.UTF8.GetBytes(body), 0, System.Text.Encoding.UTF8.GetBytes(body).Length);
                     }
                 }
+                else request.ContentLength = 0; // Mono sends no length otherwise, and servers may refuse with 411.
 
                 using (WebResponse response = request.GetResponse())
                 {

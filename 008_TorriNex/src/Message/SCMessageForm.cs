@@ -131,7 +131,7 @@ namespace TorriNex.Message
 			base.WndProc(ref m);
 
 			//클릭이벤트
-			if (m.Msg == WM_LBUTTONDOWN)
+			if (m.Msg == WM_LBUTTONDOWN && Environment.OSVersion.Platform == PlatformID.Win32NT) // user32 exists only on Windows
 			{
 				ReleaseCapture();
 				SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
