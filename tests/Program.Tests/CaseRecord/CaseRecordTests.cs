@@ -9,6 +9,7 @@ using iTextSharp.text.pdf;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Program.Tests.Support;
+using static Program.Tests.Support.TestPdf;
 using Xunit;
 
 namespace Program.Tests.CaseRecord
@@ -306,21 +307,6 @@ namespace Program.Tests.CaseRecord
             stamper.MoreInfo = new System.util.NullValueDictionary<string, string> { { "docInfo", info } };
             if (password != null) stamper.SetEncryption(true, password, password, PdfWriter.AllowPrinting);
             stamper.Close();
-            return ms.ToArray();
-        }
-
-        private static byte[] Pdf(params string[] pages)
-        {
-            var ms = new MemoryStream();
-            var document = new Document();
-            PdfWriter.GetInstance(document, ms);
-            document.Open();
-            foreach (string page in pages)
-            {
-                document.NewPage();
-                document.Add(new Paragraph(page));
-            }
-            document.Close();
             return ms.ToArray();
         }
 

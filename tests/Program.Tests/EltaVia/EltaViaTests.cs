@@ -13,6 +13,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Newtonsoft.Json.Linq;
 using Program.Tests.Support;
+using static Program.Tests.Support.TestPdf;
 using Solnoren.Framework.Model.VO;
 using Xunit;
 
@@ -326,21 +327,6 @@ namespace Program.Tests.EltaVia
             "<MergeInfo>frstInptDt=2024-01-02 10:00:00,lastChgDt=2024-01-03 10:00:00</MergeInfo></Merges></Doc>" +
             "<Doc ecdocDtlSeq=\"002\" ecdocNm=\"답변서_002.pdf\"><Merges><Merge file_id=\"F3\" sPg=\"1\" ePg=\"-1\" outline_nm=\"답변서\"/></Merges></Doc>" +
             "</Docs></Main>";
-
-        private static byte[] Pdf(params string[] pages)
-        {
-            var ms = new MemoryStream();
-            var document = new Document();
-            PdfWriter.GetInstance(document, ms);
-            document.Open();
-            foreach (string page in pages)
-            {
-                document.NewPage();
-                document.Add(new Paragraph(page));
-            }
-            document.Close();
-            return ms.ToArray();
-        }
 
         private static IEnumerable<string> Bookmarks(PdfReader reader) =>
             SimpleBookmark.GetBookmark(reader).Select(b => b["Title"] + "@" + b["Page"]);
