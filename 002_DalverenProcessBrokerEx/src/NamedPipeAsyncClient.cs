@@ -23,11 +23,19 @@ namespace Dalveren.ProcessBrokerEx
 
             mTimeout = timeout;
 
-            // Connecting runs on its own thread so that the constructor returns at once, even with
+            // Connecting runs on its own thread so that Start returns at once, even with
             // a timeout of -1, which waits indefinitely.
             mConnectThread = new Thread(RunPipeCommandConnect);
             mConnectThread.SetApartmentState(ApartmentState.MTA);
             mConnectThread.IsBackground = true;
+        }
+
+        /// <summary>
+        /// Starts connecting. Called once the owner has attached its handlers, so that no state
+        /// change is raised before anyone listens.
+        /// </summary>
+        internal void Start()
+        {
             mConnectThread.Start();
         }
 

@@ -33,6 +33,12 @@ namespace Dalveren.ProcessBrokerEx
             mEventPipe.ErrorOccurredEvent += OnBaseErrorOccurredEvent;
         }
 
+        public void Start()
+        {
+            (mCommandPipe as NamedPipeAsyncClient)?.Start();
+            (mEventPipe as NamedPipeAsyncClient)?.Start();
+        }
+
         protected override void LogWrite(string log)
         {
             if(mLog != null)

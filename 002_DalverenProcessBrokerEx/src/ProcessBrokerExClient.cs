@@ -195,13 +195,13 @@ namespace Dalveren.ProcessBrokerEx
 
             mLog?.SetLogMessage($"+++++++ START {this.mPipeName} +++++++");
 
-            // Handlers are attached after construction, so any event raised inside the constructor
-            // is not delivered here.
+            // The pipes start connecting only once the handlers are attached.
             this.mPipeClient = new NamedPipeDuplexClient(mPipeName, this.Timeout * 1000, mEncoding, mLog);
             mPipeClient.DataReadEvent += OnMessageEvent;
             mPipeClient.OpenedEvent += OnOpenedEvent;
             mPipeClient.ClosedEvent += OnClosedEvent;
             mPipeClient.ErrorOccurredEvent += OnErrorEvent;
+            mPipeClient.Start();
             return true;
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Newtonsoft.Json.Linq;
+using TorriNex.Component;
 
 namespace Program.Tests.Broker
 {
@@ -61,8 +62,10 @@ namespace Program.Tests.Broker
             lock (lines) return lines.ToList();
         }
 
+        /// <summary>Closes SCGear before the broker goes, so that no close from a dying broker overlaps it.</summary>
         public void Dispose()
         {
+            if (SCGear.IsConnect) SCGear.Close();
             try { process.Kill(); } catch (InvalidOperationException) { }
         }
     }

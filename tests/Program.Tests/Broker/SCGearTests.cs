@@ -17,18 +17,13 @@ namespace Program.Tests.Broker
     /// $TMPDIR/CoreFxPipe_ProcessBrokerEx), so these tests run one at a time.
     /// </summary>
     [Collection("Broker")]
-    public class SCGearTests : IDisposable
+    public class SCGearTests
     {
         private const string Key = "0123456789ABCDEF";
         public SCGearTests()
         {
             SCGlbl.SetSCStgKey("");
             SCGlbl.setSCConnectWeb(false);
-        }
-
-        public void Dispose()
-        {
-            if (SCGear.IsConnect) SCGear.Close();
         }
 
         [Fact]
