@@ -120,9 +120,8 @@ namespace Dalveren.ProcessBrokerEx
                 try
                 {
                     mManualEvent.WaitOne();
-                    // The event is reset after waking, and only one item is dequeued per wake.
-                    // Sends that land before the reset can leave items waiting until the next
-                    // Send.
+                    // The event is reset after waking, and every item waiting is sent, in order, so
+                    // sends that land before the reset are not left in the queue.
                     mManualEvent.Reset();
 
                     if (mPipeClient == null)
@@ -139,7 +138,7 @@ namespace Dalveren.ProcessBrokerEx
 
                     string sendData;
 
-                    if (mSendCommandQueue.Count > 0 && mSendCommandQueue.TryDequeue(out sendData))
+                    while (mSendCommandQueue.Count > 0 && mSendCommandQueue.TryDequeue(out sendData))
                     {
                         LogWrite("RunPipeCommandSend - mResponseQueueClient Dequeue");
                         if (string.IsNullOrEmpty(sendData))

@@ -183,6 +183,14 @@ namespace Solnoren.Framework.Common.Util
                 SCLog.Error("WebException : {0}", exp.Message);
             }
 
+            // Under Mono a failed download leaves an empty file: it counts as no download, and the
+            // target stays as it was.
+            fiDownloaded.Refresh();
+            if (!fiDownloaded.Exists || fiDownloaded.Length == 0)
+            {
+                return false;
+            }
+
             FileInfo fiBackup = null;
             if (fiTarget.Exists)
             {
@@ -212,12 +220,6 @@ namespace Solnoren.Framework.Common.Util
                 {
                     return false;
                 }
-            }
-
-            fiDownloaded.Refresh();
-            if (!fiDownloaded.Exists)
-            {
-                return false;
             }
 
             try

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Dalveren.ProcessBrokerEx;
+using Newtonsoft.Json.Linq;
 using TorriNex.Component;
 using Xunit;
 
@@ -79,33 +80,31 @@ namespace Program.Tests.Broker
                 SCGlbl.SetSCStgKey(Key);
                 SCUser.SetMenuId("MENU01");
 
+                // Sent back to back: every request reaches the shell, in order.
                 Assert.True(SCUtil.OpenMenu("M100", "000100", "{\"caseNo\":\"2024가합1\"}"));
-                var p = broker.WaitMessage("openMenu")["param"];
-                Assert.Equal(new[] { Key, "M100", "000100", "2024가합1" }, new[] { "scStgKey", "menuId", "scCortCd", "caseNo" }.Select(k => (string)p[k]));
-
                 Assert.True(SCUtil.OpenAddrSrch("000100", "ObbeFen", "Addr", "addrDone"));
-                Assert.Equal("addrDone", (string)broker.WaitMessage("openAddrSrch")["param"]["callbackDvs"]);
-
                 Assert.True(SCUtil.OpenUrlPopup("000100", "/pgm/view", "{\"w\":800}"));
-                p = broker.WaitMessage("openUrlPopup")["param"];
-                Assert.Equal("/pgm/view", (string)p["pgmUrl"]);
-                Assert.Equal(800, (int)p["w"]);
-
                 SCGlbl.SetSCMenuIcnIndct(false);
                 Assert.False(SCUtil.OpenMenuIcnIndctUrl());
                 SCGlbl.SetSCMenuIcnIndct(true);
                 Assert.True(SCUtil.OpenMenuIcnIndctUrl());
-                Assert.Equal("MENU01", (string)broker.WaitMessage("btn_topTitleNtc")["param"]["scMenuId"]);
-
                 // Without menuId or hpsId in json the current menu is added.
                 Assert.True(SCUtil.OpenHelp("000100"));
-                Assert.Equal("MENU01", (string)broker.WaitMessage("openHelp")["param"]["menuId"]);
                 Assert.True(SCUtil.OpenHelp("000100", "{\"hpsId\":\"H1\"}"));
-                p = broker.WaitMessage("openHelp", 1)["param"];
+
+                var p = broker.WaitMessage("openHelp", 1)["param"];
                 Assert.Equal("H1", (string)p["hpsId"]);
                 Assert.Null(p["menuId"]);
-
-                Assert.Single(broker.Lines(), l => l.Contains("\"btn_topTitleNtc\""));
+                Assert.Equal(new[] { "openMenu", "openAddrSrch", "openUrlPopup", "btn_topTitleNtc", "openHelp", "openHelp" },
+                    broker.Lines().Where(l => l.StartsWith("message ")).Select(l => (string)JObject.Parse(l.Substring(8))["trgtDvs"]));
+                p = broker.WaitMessage("openMenu")["param"];
+                Assert.Equal(new[] { Key, "M100", "000100", "2024가합1" }, new[] { "scStgKey", "menuId", "scCortCd", "caseNo" }.Select(k => (string)p[k]));
+                Assert.Equal("addrDone", (string)broker.WaitMessage("openAddrSrch")["param"]["callbackDvs"]);
+                p = broker.WaitMessage("openUrlPopup")["param"];
+                Assert.Equal("/pgm/view", (string)p["pgmUrl"]);
+                Assert.Equal(800, (int)p["w"]);
+                Assert.Equal("MENU01", (string)broker.WaitMessage("btn_topTitleNtc")["param"]["scMenuId"]);
+                Assert.Equal("MENU01", (string)broker.WaitMessage("openHelp")["param"]["menuId"]);
             }
         }
 

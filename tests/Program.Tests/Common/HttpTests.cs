@@ -98,6 +98,9 @@ namespace Program.Tests.Common
                 File.WriteAllBytes(Path.Combine(dir, "b.dll"), Bytes(9));
                 Assert.True(await WebFileDownloader.DownloadFileAsync("SolnorenMain/Bin/b.dll", Path.Combine(dir, "b.dll")));
                 Assert.Equal(Bytes(3).Concat(Bytes(9)), File.ReadAllBytes(Path.Combine(dir, "b.dll")).Concat(File.ReadAllBytes(Path.Combine(dir, "b.dll.back"))));
+                // A file the server lacks: false, and the file in place is kept.
+                Assert.False(await WebFileDownloader.DownloadFileAsync("SolnorenMain/Bin/none.dll", Path.Combine(dir, "b.dll")));
+                Assert.Equal(Bytes(3), File.ReadAllBytes(Path.Combine(dir, "b.dll")));
             }
         }
 

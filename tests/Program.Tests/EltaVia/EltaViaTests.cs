@@ -178,11 +178,14 @@ namespace Program.Tests.EltaVia
             doc.WaterMarkList.Add(new WaterMarkData { CommonFileID = "docno", Pos = "01", Alpha = "100", StartPage = "1", EndPage = "-1", X = "0", Y = "0", Rotate = "0" });
             list.CommonFileList.Add(new CommonFileData { Commonfile_ID = "docno", Type = "0", Text = "2022가합1", Fontname = "NanumGothic", Fontsize = "12", Color = "#000000" });
             var owner = new MemoryStream();
-            PdfEncryptor.Encrypt(new PdfReader(Pdf("A")), owner, true, "", "owner", PdfWriter.AllowPrinting);
+            PdfEncryptor.Encrypt(new PdfReader(Pdf("A", "B")), owner, true, "", "owner", PdfWriter.AllowPrinting);
             File.WriteAllBytes(list.GetTempPath() + "/R1_001.pdf", owner.ToArray());
 
             Assert.True(new PDFWatermarkManager(list, new AxPapyrusPlugIn()).WatermarkingFilePDF("R1", "소장_001"));
             Assert.Equal(85, doc.DownloadPercent);
+            // The document number is drawn on both pages ("1-"): each page's font maps glyphs to its characters.
+            var reader = new PdfReader(list.GetTempPath() + "/R1_001.pdf");
+            Assert.All(new[] { 1, 2 }, page => Assert.True("2022가합1".All(c => FontMaps(reader, page).Contains("<" + ((int)c).ToString("X4") + ">"))));
         }
 
         [Fact]
@@ -330,6 +333,13 @@ namespace Program.Tests.EltaVia
 
         private static IEnumerable<string> Bookmarks(PdfReader reader) =>
             SimpleBookmark.GetBookmark(reader).Select(b => b["Title"] + "@" + b["Page"]);
+
+        private static string FontMaps(PdfReader reader, int page)
+        {
+            var fonts = reader.GetPageN(page).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Font);
+            return string.Concat(fonts.Keys.Cast<PdfName>().Select(k => fonts.GetAsDict(k).Get(PdfName.Tounicode)).Where(u => u != null)
+                .Select(u => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(u))).ToUpperInvariant()));
+        }
 
         private static int XObjects(PdfReader reader, int page) =>
             reader.GetPageN(page).GetAsDict(PdfName.Resources)?.GetAsDict(PdfName.Xobject)?.Size ?? 0;

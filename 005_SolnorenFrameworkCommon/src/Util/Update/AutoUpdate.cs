@@ -443,6 +443,12 @@ namespace Solnoren.Framework.Common.Util.Update
             }
             
             fi.Refresh();
+            // Under Mono a failed download leaves an empty file: it counts as no download.
+            if (fi.Exists && fi.Length == 0)
+            {
+                fi.Delete();
+                return false;
+            }
             return fi.Exists;
         }
 
