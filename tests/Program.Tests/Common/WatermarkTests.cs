@@ -43,8 +43,7 @@ namespace Program.Tests.Common
             var reader = new PdfReader(saved);
             var pages = new[] { 1, 2 }.Select(p => reader.GetPageN(p).GetAsDict(PdfName.Resources)).ToList();
             // The text: its font maps glyphs to 열, 람, 용 on both pages; drawn in red at half opacity.
-            Assert.All(pages.Select(r => string.Concat(r.GetAsDict(PdfName.Font).Keys.Cast<PdfName>().Select(k => r.GetAsDict(PdfName.Font).GetAsDict(k).Get(PdfName.Tounicode))
-                .Where(u => u != null).Select(u => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(u))).ToUpperInvariant()))),
+            Assert.All(new[] { 1, 2 }.Select(p => TestPdf.FontMaps(reader, p)),
                 map => Assert.True("열람용".All(c => map.Contains("<" + ((int)c).ToString("X4") + ">"))));
             Assert.Contains("1 0 0 rg", System.Text.Encoding.ASCII.GetString(reader.GetPageContent(1)));
             Assert.Equal(0.502f, pages[0].GetAsDict(PdfName.Extgstate).Keys.Cast<PdfName>().Select(k => pages[0].GetAsDict(PdfName.Extgstate).GetAsDict(k).GetAsNumber(PdfName.CA_).FloatValue).Single(), 3);

@@ -334,13 +334,6 @@ namespace Program.Tests.EltaVia
         private static IEnumerable<string> Bookmarks(PdfReader reader) =>
             SimpleBookmark.GetBookmark(reader).Select(b => b["Title"] + "@" + b["Page"]);
 
-        private static string FontMaps(PdfReader reader, int page)
-        {
-            var fonts = reader.GetPageN(page).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Font);
-            return string.Concat(fonts.Keys.Cast<PdfName>().Select(k => fonts.GetAsDict(k).Get(PdfName.Tounicode)).Where(u => u != null)
-                .Select(u => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(u))).ToUpperInvariant()));
-        }
-
         private static int XObjects(PdfReader reader, int page) =>
             reader.GetPageN(page).GetAsDict(PdfName.Resources)?.GetAsDict(PdfName.Xobject)?.Size ?? 0;
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -20,6 +21,14 @@ namespace Program.Tests.Support
             }
             document.Close();
             return ms.ToArray();
+        }
+
+        /// <summary>The ToUnicode maps of the fonts on a page, upper case: "&lt;AC00&gt;" where a glyph stands for 가.</summary>
+        public static string FontMaps(PdfReader reader, int page)
+        {
+            var fonts = reader.GetPageN(page).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Font);
+            return string.Concat(fonts.Keys.Cast<PdfName>().Select(k => fonts.GetAsDict(k).Get(PdfName.Tounicode)).Where(u => u != null)
+                .Select(u => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(u))).ToUpperInvariant()));
         }
     }
 }
