@@ -205,6 +205,14 @@ namespace Program.Tests.EltaVia
             Assert.Throws<iTextSharp.text.pdf.BadPasswordException>(() => new PdfReader(output));
             Assert.Equal(2, new PdfReader(output, System.Text.Encoding.ASCII.GetBytes("pw")).NumberOfPages);
             Assert.Equal(100, doc.DownloadPercent);
+
+            // With compression on, the document's own temp copy is protected in place for the archive.
+            list.Compress = "Y";
+            string packed = list.GetTempPath("R1\\001") + "\\R1_001.pdf";
+            Directory.CreateDirectory(list.GetTempPath("R1\\001"));
+            File.WriteAllBytes(packed, Pdf("A"));
+            Assert.True(manager.SetPDFEncryption("R1", "소장:1"));
+            Assert.Throws<iTextSharp.text.pdf.BadPasswordException>(() => new PdfReader(packed));
         }
 
         [Fact]

@@ -253,12 +253,15 @@ namespace EltaVia.Quaneto.Rdr.Module
         public Boolean EncryptionPDF(string strSrcPath, string strOutPath = null)
         {
             Boolean bRet = true;
+            Boolean bInPlace = (strOutPath == null);
             try
             {
-                // strOutPath is opened before the source is read, so with the single-argument call
-                // made from the compressed path the FileStream gets a null path and throws
-                // ArgumentNullException, which the ArgumentException catch logs and turns into
-                // false.
+                // With the single-argument call made from the compressed path the encrypted copy is
+                // written beside the source and then replaces it.
+                if (bInPlace)
+                {
+                    strOutPath = strSrcPath + ".tmp";
+                }
                 using (Stream fOutFile = new FileStream(strOutPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     using (PdfReader reader = new PdfReader(strSrcPath))
@@ -269,6 +272,11 @@ namespace EltaVia.Quaneto.Rdr.Module
                         PdfEncryptor.Encrypt(reader, fOutFile, true, m_FileListData.PDFPassword,
                             m_FileListData.PDFPassword, -1);
                     }
+                }
+                if (bInPlace)
+                {
+                    File.Delete(strSrcPath);
+                    File.Move(strOutPath, strSrcPath);
                 }
             }
             catch (iTextSharp.text.exceptions.InvalidPdfException e)
