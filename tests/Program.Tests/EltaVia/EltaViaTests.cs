@@ -168,6 +168,18 @@ namespace Program.Tests.EltaVia
             Assert.True(manager.m_IsDownloadCompleted);
             Assert.Equal(new[] { "1답변서_002False", "2준비서면_003True" }, finished.Distinct());
             Assert.Equal(100, manager.FldList[0].GetDocData("R1", "준비서면_003").DownloadPercent);
+
+            // A later piece whose pages can't be cut fails the document and keeps every downloaded piece.
+            FileListData list = OneDocument(out DocData doc);
+            doc.DownloadState = FileListData.PROCESSSTATE.SUCCESS;
+            string whole = list.GetTempPath() + "/F2.pdf", part = list.GetTempPath() + "/F3.pdf";
+            File.WriteAllBytes(whole, Pdf("A"));
+            File.WriteAllBytes(part, Pdf("B"));
+            doc.MergeList.Add(new MergeData { MergeFileID = "F2", StartPage = "1", EndPage = "-1", SavePath = whole });
+            doc.MergeList.Add(new MergeData { MergeFileID = "F3", StartPage = "2", EndPage = "3", SavePath = part });
+            list.RecordDataList[0].FileList.AddRange(new[] { new FileData { FileID = "F2" }, new FileData { FileID = "F3" } });
+            Assert.False(new PDFMergeManager(list, new AxPapyrusPlugIn()).MergePDFFile("R1", "소장_001"));
+            Assert.True(File.Exists(whole) && File.Exists(part));
         }
 
         [Fact]

@@ -370,7 +370,7 @@ namespace EltaVia.Quaneto.Rdr.Module
                         {
                             SCLog.Error("PDF 페이지 분리 실패, 문서 : {0}", SavePath);
                             ret = false;
-                            break;
+                            return ret;
                         }
 
                         SavePath = SavepPath + "\\" + md.MergeFileID + "_" + cnt.ToString() + ".pdf";
@@ -459,6 +459,8 @@ namespace EltaVia.Quaneto.Rdr.Module
                 }
 
                 //병합 PDF 문서 생성
+                if (targetFilePath.Length == 0)
+                    return false;
                 targetFilePath = targetFilePath.Substring(0, targetFilePath.Length - 1);
                 // mergePdfFile returns 0 on success; on failure the source pieces are kept.
                 if (m_AxPapyrusPlugIn.mergePdfFile(targetFilePath, strOutputPath, false) != 0)//문서 병합
@@ -545,9 +547,9 @@ namespace EltaVia.Quaneto.Rdr.Module
             }
             catch (IOException e)
             {
-                // An IOException here is logged but leaves ret unchanged, so the method can still
-                // return true.
+                // An IOException here is logged and makes the method return false.
                 SCLog.Error(e.Message);
+                ret = false;
             }
 
             return ret;
