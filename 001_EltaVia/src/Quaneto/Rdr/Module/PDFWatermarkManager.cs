@@ -478,6 +478,11 @@ namespace EltaVia.Quaneto.Rdr.Module
                 SCLog.Error(InvalidPdfEx.Message);
                 Result = false;
             }
+            catch (iTextSharp.text.pdf.BadPasswordException BadPasswordEx)
+            {
+                SCLog.Error(BadPasswordEx.Message);
+                Result = false;
+            }
 
             // 혹시 착오로 안뜬 경우 때문에 
             if (Result)
