@@ -280,6 +280,8 @@ namespace Program.Tests.EltaVia
             }
             Assert.Equal(100, percents.Last());
             Assert.Equal(100, doc.DownloadPercent);
+            File.Delete(list.GetTempPath() + "/R1.pdf");
+            Assert.False(manager.SetCompressSDV("R1", "소장_001"));
             doc.IsPDFEncryptState = FileListData.PROCESSSTATE.FAIL;
             Assert.False(manager.SetCompressSDV("R1", "소장_001"));
         }

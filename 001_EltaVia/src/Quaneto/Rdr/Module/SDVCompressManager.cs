@@ -256,12 +256,17 @@ namespace EltaVia.Quaneto.Rdr.Module
 
                                     tempPdfFileNamePath = tempPdfFileDir + "\\" + record.RecordID + ".pdf";
 
-                                    // A missing PDF is skipped and the method still returns true,
-                                    // so the document is reported as done.
+                                    // A missing PDF is skipped and the method returns false,
+                                    // so the document is not reported as done.
                                     if (File.Exists(tempPdfFileNamePath))
                                     {
                                         //압축할 파일이 누락 될 경우 false 반환
                                         IsCompressFinish = CompressSDV(tempPdfFileNamePath, CurrentDownloadReocrdID, CurrentDownloadFileName);
+                                    }
+                                    else
+                                    {
+                                        SCLog.Error("압축하려는 파일이 없음. {0}", tempPdfFileNamePath);
+                                        IsCompressFinish = false;
                                     }
                                 }
                                 else
@@ -291,7 +296,15 @@ namespace EltaVia.Quaneto.Rdr.Module
             {
                 // Tops DownloadPercent up to exactly 100, e.g. 100 - 70 adds 30; GetDocData
                 // returns null when the document is unknown.
-                UpdateDownloadPercent(100 - m_FileListData.GetDocData(CurrentDownloadReocrdID, CurrentDownloadFileName).DownloadPercent);
+                DocData finishedDoc = m_FileListData.GetDocData(CurrentDownloadReocrdID, CurrentDownloadFileName);
+                if (finishedDoc != null)
+                {
+                    UpdateDownloadPercent(100 - finishedDoc.DownloadPercent);
+                }
+                else
+                {
+                    IsCompressFinish = false;
+                }
             }
 
             return IsCompressFinish;
