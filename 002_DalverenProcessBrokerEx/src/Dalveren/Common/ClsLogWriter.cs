@@ -140,8 +140,8 @@ namespace Dalveren.Common
                         {
                             // Old .txt files in the target folder are pruned before the name is
                             // built. When the path has no folder part, checkPath is still empty at
-                            // this point.
-                            ClsLogWriter.DeleteOldLogEx(checkPath, "txt", 7);
+                            // this point, so the current directory is pruned instead.
+                            ClsLogWriter.DeleteOldLogEx(string.IsNullOrEmpty(checkPath) ? "." : checkPath, "txt", 7);
 
                             // The date prefix has a trailing space. For example, "log\app.txt" on
                             // 2024-03-05 becomes "log\20240305 app.txt".
@@ -151,7 +151,7 @@ namespace Dalveren.Common
                     }
                     else
                     {
-                        ClsLogWriter.DeleteOldLogEx(checkPath, "txt", 7);
+                        ClsLogWriter.DeleteOldLogEx(string.IsNullOrEmpty(checkPath) ? "." : checkPath, "txt", 7);
                         checkPath += System.DateTime.Now.ToString("yyyyMMdd ");
                         checkPath += folders[i];
                     }
