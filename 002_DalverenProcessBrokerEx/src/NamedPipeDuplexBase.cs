@@ -10,8 +10,8 @@ namespace Dalveren.ProcessBrokerEx
 
         /// <summary>
         /// These events are static, so every duplex instance in the process shares them. Setting
-        /// one for one pipe pair also releases waiters of another, and nothing shown ever resets
-        /// them.
+        /// one for one pipe pair also releases waiters of another. Each is reset when the first
+        /// pipe of a pair starts waiting on it.
         /// </summary>
         protected static ManualResetEvent mManualOpenEvent = new ManualResetEvent(false);
         protected static ManualResetEvent mManualCloseEvent = new ManualResetEvent(false);
@@ -112,6 +112,7 @@ namespace Dalveren.ProcessBrokerEx
             {
                 // The first pipe to connect blocks its notification task here for up to three
                 // seconds while waiting for the second pipe.
+                mManualOpenEvent.Reset();
                 WaitOpenEvent();
             }
         }
@@ -130,6 +131,7 @@ namespace Dalveren.ProcessBrokerEx
             }
             else
             {
+                mManualCloseEvent.Reset();
                 WaitCloseEvent();
             }
         }
@@ -176,11 +178,10 @@ namespace Dalveren.ProcessBrokerEx
                 LogWrite("[WaitOpenEvent] Exception : " + ex.Message);
             }
 
-            // These lines dereference both pipes without null checks. If SelfClose has already
-            // nulled them, the exception is not caught here.
-            LogWrite(string.Format("[WaitOpenEvent] mCommandPipe.mPipeState : {0}", mCommandPipe.mPipeState));
-            LogWrite(string.Format("[WaitOpenEvent] mEventPipe.mPipeState : {0}", mEventPipe.mPipeState));
-            if (mCommandPipe.mPipeState != PipeState.Connected || mEventPipe.mPipeState != PipeState.Connected)
+            // These lines tolerate pipes that SelfClose has already nulled.
+            LogWrite(string.Format("[WaitOpenEvent] mCommandPipe.mPipeState : {0}", mCommandPipe?.mPipeState));
+            LogWrite(string.Format("[WaitOpenEvent] mEventPipe.mPipeState : {0}", mEventPipe?.mPipeState));
+            if (mCommandPipe?.mPipeState != PipeState.Connected || mEventPipe?.mPipeState != PipeState.Connected)
             {
                 mCommandPipe?.Close();
                 mEventPipe?.Close();
