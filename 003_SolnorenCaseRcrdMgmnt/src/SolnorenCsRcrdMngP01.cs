@@ -103,6 +103,7 @@ namespace SolnorenCaseRcrdMgmnt
 
 			// 타이머 초기화
 			m_ProgressbarDrawTimer = new Timer(10);
+			m_ProgressbarDrawTimer.SynchronizingObject = this;
 			m_ProgressbarDrawTimer.Elapsed += m_ProgressbarDrawTimer_Elapsed;
 
 			// 이벤트 핸들러 초기화
@@ -778,6 +779,7 @@ namespace SolnorenCaseRcrdMgmnt
 			SCLog.Info("PDF 문서 다운로드 스레드 종료");
 			m_RecordDownloadManager.RecordDownloadStatus = SolnorenDownloadManager.RECORDDOWNLOADSTATUS.BeforeDownload;
 			m_ProgressbarDrawTimer.Stop();
+			recordList = null;
 			gvMain.RefreshData();
 
 			int fail_cnt = 0;
