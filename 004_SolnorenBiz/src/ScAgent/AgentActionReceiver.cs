@@ -92,8 +92,19 @@ namespace Solnoren.Biz.ScAgent
                 }
                 var clientThread = new Thread((object obj) =>
                 {
-                    if (ActionReceived != null && (obj as TcpClient).Client.RemoteEndPoint is IPEndPoint)
-                        ActionReceived(this, ReceiveAction(obj as TcpClient));
+                    try
+                    {
+                        if (ActionReceived != null && (obj as TcpClient).Client.RemoteEndPoint is IPEndPoint)
+                        {
+                            var received = ReceiveAction(obj as TcpClient);
+                            if (received != null)
+                                ActionReceived(this, received);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        SCLog.Error(ex);
+                    }
                 });
                 clientThread.Start(client);
             }
@@ -127,6 +138,9 @@ namespace Solnoren.Biz.ScAgent
                     }
 
                     action = JsonConvert.DeserializeObject<AgentAction>(message);
+
+                    if (action == null)
+                        return null;
 
                     var sendByte = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(action.ActionType));
 
