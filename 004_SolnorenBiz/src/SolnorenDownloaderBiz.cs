@@ -145,7 +145,7 @@ namespace Solnoren.Biz
                                     var keyValue = param.Split('=');
                                     // A repeated key keeps the last value. Text after a second '='
                                     // is dropped, so "a=b=c" stores "b".
-                                    paramCollection[keyValue[0]] = keyValue[1];
+                                    paramCollection[keyValue[0]] = keyValue.Length > 1 ? keyValue[1] : string.Empty;
                                 }
 
                                 //dap요청의 경우 건너뛰기. ecdocDtlSeq가 10000000000 or 10000000001

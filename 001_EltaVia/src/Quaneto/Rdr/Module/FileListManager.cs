@@ -101,7 +101,7 @@ namespace EltaVia.Quaneto.Rdr.Module
                     foreach (string param in commonfile.Addr.Split('?')[1].Split('&'))
                     {
                         string[] keyValue = param.Split('=');
-                        paramCollection[keyValue[0]] = keyValue[1];
+                        paramCollection[keyValue[0]] = keyValue.Length > 1 ? keyValue[1] : string.Empty;
                     }
                     //dap요청의 경우 건너뛰기
                     if (paramCollection["ecdocDtlSeq"] == "10000000000" || paramCollection["ecdocDtlSeq"] == "10000000001")
