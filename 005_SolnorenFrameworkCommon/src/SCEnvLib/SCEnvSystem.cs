@@ -204,7 +204,8 @@ namespace Solnoren.Framework.Common.SCEnvLib
                         {
                             // Any conversion failure is logged and the property reset, so Parse
                             // itself does not stop on a bad value.
-                            prop.SetValue(t, Convert.ChangeType(value, prop.PropertyType));
+                            Type targetType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                            prop.SetValue(t, targetType.IsEnum ? Enum.Parse(targetType, value) : Convert.ChangeType(value, targetType));
                         }
                         catch (InvalidCastException err)
                         {
