@@ -201,7 +201,8 @@ namespace Solnoren.Framework.Common.SCEnvLib
                         {
                             // Failures are logged and the property reset so one bad setting does
                             // not stop the rest from loading.
-                            prop.SetValue(t, Convert.ChangeType(value, prop.PropertyType));
+                            var targetType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                            prop.SetValue(t, targetType.IsEnum ? Enum.Parse(targetType, value) : Convert.ChangeType(value, targetType));
                         }
                         catch (InvalidCastException err)
                         {
