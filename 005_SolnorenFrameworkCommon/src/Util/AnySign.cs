@@ -657,9 +657,13 @@ namespace Solnoren.Framework.Common.Util
                 throw new Exception("signDataWithVID 함수 로드에 문제가 있습니다. - " + e.Message + " " + e.StackTrace);
             }
 
-            // The second call runs only after the signing call has finished. Its result overwrites
-            // SignResultData, Success and ErrorMessage, so the signing outcome is not returned
-            // when GetVidInfo succeeds.
+            if (!data.Success)
+            {
+                return data;
+            }
+
+            // The second call runs only after the signing call has succeeded. Its result overwrites
+            // SignResultData, Success and ErrorMessage.
             IntPtr intPtrFuncVidName =
                 GetProcAddress(_hModule, "GetVidInfo");
 
