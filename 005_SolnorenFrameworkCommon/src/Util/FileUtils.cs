@@ -58,10 +58,9 @@ namespace Solnoren.Framework.Common.Util
         {
             FileInfo oFile = new FileInfo(path);
 
-            // This only creates, and truncates, a file that already exists; it never makes a
-            // directory.
-            if (oFile.Exists)
-                oFile.Create();
+            // The directory is only made when no file already exists at the path.
+            if (!oFile.Exists)
+                Directory.CreateDirectory(path);
         }
 
         /// <summary>
@@ -93,8 +92,8 @@ namespace Solnoren.Framework.Common.Util
             string uploadDir = string.Empty;
             // A path with a dot after its first character is treated as a file path, and its
             // folder is taken up to the last backslash. A dotted folder name is cut the same way,
-            // and a dot with no backslash makes Substring throw.
-            if (path.LastIndexOf(".") > 0)
+            // and a path with no backslash is checked as given.
+            if (path.LastIndexOf(".") > 0 && path.LastIndexOf("\\") >= 0)
             {
                 uploadDir = path.Substring(0, path.LastIndexOf("\\"));
             }
@@ -111,7 +110,7 @@ namespace Solnoren.Framework.Common.Util
             string uploadDir = string.Empty;
             if (path.LastIndexOf(".") > 0)
             {
-                uploadDir = path.Substring(0, path.LastIndexOf("\\"));
+                uploadDir = path.LastIndexOf("\\") >= 0 ? path.Substring(0, path.LastIndexOf("\\")) : ".";
             }
             else
             {
@@ -178,20 +177,20 @@ namespace Solnoren.Framework.Common.Util
         /// <returns></returns>
         public static bool MoveFile(string sourceFileName, string destFileName)
         {
-            // result is never set to true, so callers always receive false whatever happens.
+            // result is set to true only when the move succeeds.
             bool result = false;
             try
             {
-                // The move is only attempted when the source does not exist, and the folder
-                // created is the source's folder, so File.Move then throws FileNotFoundException,
-                // which the IOException catch swallows.
-                if (!IsExistFile(sourceFileName))
+                // The move is only attempted when the source exists, and the destination's
+                // folder is created first; an IOException from File.Move is swallowed.
+                if (IsExistFile(sourceFileName))
                 {
-                    if (!IsExistDirectory(sourceFileName))
+                    if (!IsExistDirectory(destFileName))
                     {
-                        CreateDirectory(sourceFileName);
+                        CreateDirectory(destFileName);
                     }
                     File.Move(sourceFileName, destFileName);
+                    result = true;
                 }
             }
             catch (IOException)
