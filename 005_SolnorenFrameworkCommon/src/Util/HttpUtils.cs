@@ -46,9 +46,9 @@ namespace Solnoren.Framework.Common.Util {
                     }
                     else {
                         byte[] receiveData = webClient.UploadValues(url, queryCollection);
-                        // The reply is decoded as ASCII, so any non-ASCII bytes in the response
-                        // are not kept as characters.
-                        response = System.Text.Encoding.ASCII.GetString(receiveData);
+                        // The reply is decoded as UTF-8, so non-ASCII text in the response
+                        // is kept as characters.
+                        response = System.Text.Encoding.UTF8.GetString(receiveData);
                     }
                 }
             }

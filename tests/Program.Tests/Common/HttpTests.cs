@@ -197,7 +197,7 @@ namespace Program.Tests.Common
                 Assert.Equal("{\"v\":\"가\"}", SolnorenHttp.GetSmlr(url, "auth1"));
                 Assert.Equal("{\"v\":\"가\"}", SolnorenHttp.PostSmlr(url, "auth2", "{\"b\":2}"));
                 Assert.Throws<WebException>(() => SolnorenHttp.PostSmlr(server.Url + "/none", "auth2", "{}"));
-                Assert.Equal("{\"v\":\"???\"}", HttpUtils.GetUrlContents(url + "?x=a b&y=1"));
+                Assert.Equal("{\"v\":\"가\"}", HttpUtils.GetUrlContents(url + "?x=a b&y=1"));
                 Assert.Equal("{\"v\":\"가\"}", new WebDownload { Timeout = 5000 }.DownloadString(url));
                 SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "1" } }, Path.Combine(dir, "1.pdf"), null, null);
                 SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "2" } }, Path.Combine(dir, "2.pdf"), null, null);
