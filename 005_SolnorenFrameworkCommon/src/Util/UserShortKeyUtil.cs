@@ -35,6 +35,7 @@ namespace Solnoren.Framework.Common.Util {
             dicKeyModifires.Add("ALT", (int)KeyModifiers.Alt);
             dicKeyModifires.Add("SHIFT", (int)KeyModifiers.Shift);
             dicKeyModifires.Add("CONTROL", (int)KeyModifiers.Control);
+            dicKeyModifires.Add("CTRL", (int)KeyModifiers.Control);
             dicKeyModifires.Add("WINDOWS", (int)KeyModifiers.Windows);
 
             // The INI value has the form "Mod+Mod+Key" with spaces removed, for example "Ctrl +
