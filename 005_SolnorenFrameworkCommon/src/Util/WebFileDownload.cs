@@ -352,7 +352,7 @@ namespace Solnoren.Framework.Common.Util
 
                     fileName = param.FileName;
 
-                    webResponse = (HttpWebResponse)request.GetResponse();
+                    webResponse = (HttpWebResponse)request.EndGetResponse(asyncResult);
 
                     long totByte = 0;
                     long recvByte = 0;
@@ -411,7 +411,7 @@ namespace Solnoren.Framework.Common.Util
                 if (param != null && param.CompleteEvent != null)
                 {
                     AsyncCompletedEventArgs eCompleteArgs
-                        = new AsyncCompletedEventArgs(exception, true, fileName);
+                        = new AsyncCompletedEventArgs(exception, false, fileName);
                     param.CompleteEvent.Invoke(param.Client, eCompleteArgs);
                 }
 

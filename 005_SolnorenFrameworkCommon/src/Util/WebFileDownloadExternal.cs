@@ -18,7 +18,10 @@ namespace Solnoren.Framework.Common.Util
     /// </summary>
     public class WebFileDownloadExternal
     {
-        private static ManualResetEvent allDone = new ManualResetEvent(false);
+        /// <summary>
+        /// 해당 다운로드 요청의 완료 신호
+        /// </summary>
+        private ManualResetEvent downloadDone = new ManualResetEvent(false);
 
         /// <summary>
         /// 파일 다운로드 후 Call할 완료 이벤트
@@ -80,9 +83,8 @@ namespace Solnoren.Framework.Common.Util
                 , completeEvent
                 , progressEvent);
 
-            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
-            allDone.WaitOne();
+            webFileDownload.downloadDone.WaitOne();
         }
 
         /// <summary>
@@ -148,9 +150,9 @@ namespace Solnoren.Framework.Common.Util
         }
         private static void GetRequestStreamCallback(IAsyncResult asyncResult)
         {
+            WebFileDownloadExternal webFileDownload = (WebFileDownloadExternal)asyncResult.AsyncState;
             try
             {
-                WebFileDownloadExternal webFileDownload = (WebFileDownloadExternal)asyncResult.AsyncState;
                 WebFileDownloadReqParam param = webFileDownload.param;
                 if (param != null)
                 {
@@ -164,11 +166,26 @@ namespace Solnoren.Framework.Common.Util
             catch (WebException e)
             {
                 HttpWebResponse objResponse = (HttpWebResponse)e.Response;
-                throw e;
+                NotifyRequestFailure(webFileDownload, e);
             }
             catch (Exception exp)
             {
-                throw exp;
+                NotifyRequestFailure(webFileDownload, exp);
+            }
+        }
+        private static void NotifyRequestFailure(WebFileDownloadExternal webFileDownload, Exception exp)
+        {
+            try
+            {
+                WebFileDownloadReqParam param = webFileDownload.param;
+                if (param != null && param.CompleteEvent != null)
+                {
+                    param.CompleteEvent.Invoke(param.Client, new AsyncCompletedEventArgs(exp, false, param.FileName));
+                }
+            }
+            finally
+            {
+                webFileDownload.downloadDone.Set();
             }
         }
         private static void GetResponseCallback(IAsyncResult asyncResult)
@@ -187,7 +204,7 @@ namespace Solnoren.Framework.Common.Util
 
                     fileName = param.FileName;
 
-                    webResponse = (HttpWebResponse)request.GetResponse();
+                    webResponse = (HttpWebResponse)request.EndGetResponse(asyncResult);
 
                     long totByte = 0;
                     long recvByte = 0;
@@ -234,7 +251,7 @@ namespace Solnoren.Framework.Common.Util
                 if (param != null && param.CompleteEvent != null)
                 {
                     AsyncCompletedEventArgs eCompleteArgs
-                        = new AsyncCompletedEventArgs(exception, true, fileName);
+                        = new AsyncCompletedEventArgs(exception, false, fileName);
                     param.CompleteEvent.Invoke(param.Client, eCompleteArgs);
                 }
 
@@ -242,7 +259,7 @@ namespace Solnoren.Framework.Common.Util
                 {
                     webResponse.Close();
                 }
-                allDone.Set();
+                WebFileDownload.downloadDone.Set();
             }
         }
 

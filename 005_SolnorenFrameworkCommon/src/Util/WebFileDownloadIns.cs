@@ -328,9 +328,7 @@ namespace Solnoren.Framework.Common.Util
                 {
                     HttpWebRequest httpWebRequest = param.WebRequest;
                     downloadFileName = param.FileName;
-                    // The synchronous GetResponse is used here in place of
-                    // EndGetResponse(asyncResult).
-                    httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                    httpWebResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(asyncResult);
 
                     long endLength = 0;
                     long downLength = 0;
@@ -393,9 +391,7 @@ namespace Solnoren.Framework.Common.Util
                 }
                 if (param != null && param.CompleteEvent != null)
                 {
-                    // Cancelled is passed as true on every outcome, success included, so handlers
-                    // must check Error and not Cancelled.
-                    AsyncCompletedEventArgs args = new AsyncCompletedEventArgs(edq, true, downloadFileName);
+                    AsyncCompletedEventArgs args = new AsyncCompletedEventArgs(edq, false, downloadFileName);
                     param.CompleteEvent(param.Client, args);
                 }
                 if (httpWebResponse != null)
