@@ -111,11 +111,13 @@ namespace Solnoren.Framework.Common.Util
             }
             SCLog.Debug("WebFileDownloader.GetPostRequest()  url : " + requestUrl + ",\nparam : " + responseBody);
 
-            // With a null method the request keeps the HttpWebRequest default of GET. Writing a
-            // body below then makes GetRequestStream throw.
+            // With a null method the request keeps the HttpWebRequest default of GET, unless a
+            // body is written below, in which case POST is used.
             var request = (HttpWebRequest)WebRequest.Create(requestUrl);
             if (method != null)
                 request.Method = method;
+            else if (responseBody != null)
+                request.Method = "POST";
 
             request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)";
             request.ContentType = contentType;
@@ -203,10 +205,10 @@ namespace Solnoren.Framework.Common.Util
 
             if (requestServerLog)
             {
-                // Appends with '&', which assumes requestUrl already has a query string. Example:
+                // Appends with '&' when requestUrl already has a query string, else with '?'. Example:
                 // "a?x=1" becomes "a?x=1&requestServerLog=True", because bool.ToString gives
                 // "True".
-                requestUrl = requestUrl + "&requestServerLog=" + requestServerLog;
+                requestUrl = requestUrl + (requestUrl.Contains("?") ? "&" : "?") + "requestServerLog=" + requestServerLog;
             }
 
 
@@ -389,16 +391,15 @@ namespace Solnoren.Framework.Common.Util
                 if (body.StartsWith("{") && body.StartsWith("{"))
                 {
                     var o = Newtonsoft.Json.Linq.JObject.Parse(body);
-                    // Throws when the body has no "data" key, because Result is then null at the
-                    // next call.
+                    // Result is null when the body has no "data" key.
                     var Result = o["data"];
-                    if (Result.ToString() == "")
+                    if (Result != null && Result.ToString() == "")
                     {
                         // An empty "data" value returns "" instead of the body, so callers cannot
                         // tell this case apart from an empty reply.
                         return "";
                     }
-                    var serverLog = Result["serverLog"];
+                    var serverLog = (Result as JObject)?["serverLog"];
                     string responseText = null;
                     if (serverLog != null)
                     {

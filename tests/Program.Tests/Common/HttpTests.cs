@@ -86,6 +86,9 @@ namespace Program.Tests.Common
                 var text = server.Requests().Last();
                 Assert.Equal(("/api/text.on?a=1&requestServerLog=True", "P1", "u1", "tok"), (text.Path, Header(text, "SC-PgmId"), Header(text, "SC-UserId"), Header(text, "SC-Token")));
                 Assert.Null(await new WebRequester().RequestTextAsync(server.Url + "/none?a=1"));
+                server.Put("/api/plain.json", "{\"v\":1}");
+                Assert.Equal("{\"v\":1}", await new WebRequester().RequestTextAsync(server.Url + "/api/plain"));
+                Assert.Equal("/api/plain?requestServerLog=True", server.Requests().Last().Path);
 
                 long progress = 0;
                 var result = await new WebFileDownloader().DownloadFileAsync(server.Url + "/files/a.pdf", new { docId = "D1" }, file, (done, total) => progress = done);
