@@ -107,6 +107,7 @@ namespace Solnoren.Framework.Model.Repository
 
                     progress.image_width = image.Size.Width;
                     progress.image_heigth = image.Size.Height;
+                    image.Dispose();
 
                     text = solnorenConst.text;
                     bounds.Y = y;
