@@ -21,7 +21,7 @@ namespace Solnoren.Framework.Model.VOExcel
         /// <summary>
         /// Only the first character of docCnstrDvsCd picks the label. For example "21" gives the
         /// same label as "2", and "4" and "5" share one label. A null code, an empty code or any
-        /// other first character falls to the default label. An empty string throws on Substring,
+        /// other first character falls to the default label. An empty string never reaches Substring,
         /// because Substring(0, 1) needs at least one character.
         /// </summary>
         public JG_VO_EXCEL(JgVO pJgVO)
@@ -59,7 +59,7 @@ namespace Solnoren.Framework.Model.VOExcel
             this.useridForTrace = pJgVO.useridForTrace;
 
 
-            switch (pJgVO.docCnstrDvsCd != null ? pJgVO.docCnstrDvsCd.Substring(0, 1) : "")
+            switch (!string.IsNullOrEmpty(pJgVO.docCnstrDvsCd) ? pJgVO.docCnstrDvsCd.Substring(0, 1) : "")
             {
                 case "1":
                     this.docCnstrDvsNm = "원고";
