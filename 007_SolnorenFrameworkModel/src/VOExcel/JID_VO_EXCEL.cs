@@ -44,9 +44,9 @@ namespace Solnoren.Framework.Model.VOExcel
             this.progress = pJidVO.progress;
             this.userReltCsNo = pJidVO.userReltCsNo;
 
-            // An empty docCnstrDvsCd throws here, because Substring(0, 1) needs one character. A
-            // null code skips the switch.
-            switch (pJidVO.docCnstrDvsCd != null ? pJidVO.docCnstrDvsCd.Substring(0, 1) : "")
+            // An empty or null docCnstrDvsCd skips the switch, because Substring(0, 1) needs one
+            // character.
+            switch (!string.IsNullOrEmpty(pJidVO.docCnstrDvsCd) ? pJidVO.docCnstrDvsCd.Substring(0, 1) : "")
             {
                 case "1":
                     this.docCnstrDvsNm = "검사";
