@@ -771,15 +771,15 @@ namespace TorriNex.Component
             if (loadItems.Count > 0)
             {
                 // Existing rows take the new value, order, group name and owner kind. Their state
-                // becomes UPDATE, even for a row still pending INSERT. SystmCd, owner id and codes
-                // are left as they were.
+                // becomes UPDATE, except that a row still pending INSERT stays INSERT. SystmCd,
+                // owner id and codes are left as they were.
                 loadItems.ForEach(x =>
                 {
                     x.EnvStngVal = cortEnv.EnvStngVal;
                     x.EnvStngIndctTurn = cortEnv.EnvStngIndctTurn;
                     x.EnvStngOnrDvsCd = envStngOnrDvsCd;
                     x.EnvStngGrpNm = cortEnv.EnvStngGrpNm;
-                    x.RowState = EnvStat.UPDATE;
+                    x.RowState = x.RowState == EnvStat.INSERT ? EnvStat.INSERT : EnvStat.UPDATE;
                 });
             }
             //등록되지 않은 환경변수의 경우는 새로이 추가
