@@ -188,7 +188,7 @@ namespace TorriNex.Component
                                 }
                                 else if (tuple1.Item2 != null)
                                 {
-                                    tuple1.Item2 += jdbnNm + SCGlbl.Hyphen + allJdbn.CfupMarkNm + SCGlbl.Hyphen;
+                                    tuple1.Item2 += jdbnNm + SCGlbl.Hyphen + allJdbn?.CfupMarkNm + SCGlbl.Hyphen;
                                 }
                             }
                             else
