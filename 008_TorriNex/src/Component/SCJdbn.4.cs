@@ -135,7 +135,7 @@ namespace TorriNex.Component {
                 SCUtil.ShowMsg("오류", ex.Message);
             }
 
-            return resModel;
+            return new List<object>();
         }
     }
 }
