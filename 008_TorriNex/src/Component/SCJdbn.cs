@@ -205,8 +205,8 @@ namespace TorriNex.Component
                     // below then discards the whole list built so far.
                     Task? _jdcpcOfcwkTaskTypCd = (Task)Enum.Parse(typeof(Task), x.JdcpcOfcwkTaskTypCd.ToUpper());
                     string _jdbnCd = x.JdbnCd;
-                    // When the task is filtered out, _scJdbn stays this empty instance, so the
-                    // name and equity branches below read its default fields.
+                    // When the task is filtered out, the panel is skipped below, so this empty
+                    // instance is replaced before the name and equity branches read it.
                     SCJdbnKeyData _scJdbn = new SCJdbnKeyData();
                     string _eqltyYn = "";
 
@@ -217,6 +217,10 @@ namespace TorriNex.Component
                     {
                         _scJdbn = SCJdbn.GetSCAllJdbn(_jdbnCd,
                                                        _jdcpcOfcwkTaskTypCd);
+                    }
+                    else
+                    {
+                        continue;
                     }
 
                     //wd.sc_jdbn_grp wd.sc_jdbn_mbr 테이블에서 데이타값 조회
