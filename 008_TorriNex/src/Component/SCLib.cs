@@ -760,7 +760,7 @@ namespace TorriNex.Component
                 {
                     isOk = true;
                 }
-                else if (refCsDvs == "JH")
+                else if (refCsDvsTask == "JH")
                 {
                     isOk = true;
                 }
