@@ -96,7 +96,10 @@ namespace TorriNex.Component
                     System.Threading.Thread.Sleep(250);
                 }
 
-                FileCopy(Path.Combine(Path.GetTempPath(), localIniFileName), Path.Combine(localUpdatePath, localIniFileName), true);
+                if (retVal.All(x => x.IsVerChange))
+                {
+                    FileCopy(Path.Combine(Path.GetTempPath(), localIniFileName), Path.Combine(localUpdatePath, localIniFileName), true);
+                }
                 FileDelete(Path.Combine(Path.GetTempPath(), localIniFileName));
 
                 return retVal;

@@ -253,6 +253,13 @@ namespace Program.Tests.TorriNex
                 Assert.All(done, x => Assert.True(x.IsVerChange, x.ErrorMsg));
                 Assert.Equal(("A2", "C1"), (File.ReadAllText(Path.Combine(local, "a.dll")), File.ReadAllText(Path.Combine(local, "BIN", "sub", "c.dll"))));
                 Assert.Contains("ver=2", File.ReadAllText(Path.Combine(local, "ver.ini")));
+
+                // A file the server lacks keeps the local version, so the next check asks for it again.
+                server.Put("/update/ver.ini", "[VERSION]\nver=3\n[ROOT]\na.dll=2\nd.dll=1\n");
+                var failed = SCUpdate.FileUpdate(local, "ver.ini", server.Url + "/update",
+                    SCUpdate.GetChkUpdateLst(Path.Combine(local, "ver.ini"), server.Url + "/update/ver.ini"));
+                Assert.False(failed.Single().IsVerChange);
+                Assert.Contains("ver=2", File.ReadAllText(Path.Combine(local, "ver.ini")));
             }
         }
 
