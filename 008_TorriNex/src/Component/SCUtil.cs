@@ -1123,7 +1123,7 @@ namespace TorriNex.Component
 						// 배열 첫번째 비워져있는 경우
 						if (SCUtil.IsEmpty(ranges[0]))
 						{
-							ranges[0] = "1";
+							ranges[0] = firstRange = "1";
 						}
 
 						if (SCUtil.IsNumber(firstRange) && SCUtil.IsNumber(secondRange)) // 첫번째 인수, 두번째 인수가 모두 숫자이면
@@ -2086,6 +2086,10 @@ namespace TorriNex.Component
 					var msg = Newtonsoft.Json.Linq.JObject.Parse(json);
 					foreach (KeyValuePair<string, Newtonsoft.Json.Linq.JToken> items in msg)
 					{
+						if (items.Key == "menuId" && param.ContainsKey("menuId"))
+						{
+							continue;
+						}
 						param.Add(items.Key, items.Value);
 					}
 				}
