@@ -36,8 +36,8 @@ namespace Quaneto.Cm.Util
         public static void makeDir(string path)
         {
             FileInfo src = new FileInfo(path);
-            if (src.Exists)
-                src.Create();
+            if (!src.Exists)
+                Directory.CreateDirectory(path);
         }
 
         /// <summary>
@@ -62,8 +62,9 @@ namespace Quaneto.Cm.Util
         {
             string pathString = string.Empty;
             // A path containing a dot after the first character is taken as a file path, so its
-            // parent folder is checked. Any folder name with a dot is cut back the same way.
-            if (path.LastIndexOf(".") > 0)
+            // parent folder is checked. Any folder name with a dot is cut back the same way, and a
+            // path with no backslash is checked as given.
+            if (path.LastIndexOf(".") > 0 && path.LastIndexOf(@"\") >= 0)
             {
                 pathString = path.Substring(0, path.LastIndexOf(@"\"));
             }
@@ -138,18 +139,19 @@ namespace Quaneto.Cm.Util
         }
 
         /// <summary>
-        /// Always returns false, even after a successful move. Only an IOException is caught.
+        /// Returns true only after a successful move. Only an IOException is caught.
         /// </summary>
         public static bool MoveFile(string sourceFileName, string destFileName)
         {
             bool returnValue = false;
             try
             {
-                if (!IsExistFile(sourceFileName))
+                if (IsExistFile(sourceFileName))
                 {
-                    if (!IsExistDirectory(sourceFileName))
-                        CreateDirectory(sourceFileName);
+                    if (!IsExistDirectory(destFileName))
+                        CreateDirectory(destFileName);
                     File.Move(sourceFileName, destFileName);
+                    returnValue = true;
                 }
             }
             catch (IOException)
