@@ -153,9 +153,9 @@ namespace Quaneto.Cm.Util
         public static string GetIniValue(string section, string key, string filePath)
         {
             StringBuilder buf = new StringBuilder(255);
-            // The filePath argument is ignored here and Dat\ecv.ini is always read. Values longer
+            // The filePath argument is resolved against the application folder. Values longer
             // than 254 characters are cut off.
-            GetPrivateProfileString(section, key, "", buf, 255, Application.StartupPath + @"\Dat\ecv.ini");
+            GetPrivateProfileString(section, key, "", buf, 255, Path.Combine(FileUtils.GetApplicationPath(), filePath));
             return buf.ToString().Trim();
         }
 
