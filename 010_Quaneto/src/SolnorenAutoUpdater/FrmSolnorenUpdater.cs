@@ -204,6 +204,12 @@ namespace SolnorenAutoUpdater
             splashScreenManager1.CloseWaitForm();
             Application.DoEvents();
 
+            if (updateFiles == null)
+            {
+                btnStart.Enabled = true;
+                return;
+            }
+
             int row = 0;
 
             tbUpdateLog.AppendText("업데이트 할 전체 파일 크기 체크 중..." + Environment.NewLine);
@@ -570,7 +576,7 @@ namespace SolnorenAutoUpdater
                                     downlaodedSize += bytesRead;
                                     targetStream.Write(buffer, 0, bytesRead);
 
-                                    int per = (int)((downlaodedSize * 100L) / (long)fileSize);
+                                    int per = fileSize > 0 ? (int)((downlaodedSize * 100L) / (long)fileSize) : 0;
                                     if (per > beforePer)
                                     {
                                         pbcTotal.Position = pbcTotal.Position + (per - beforePer);
@@ -586,6 +592,13 @@ namespace SolnorenAutoUpdater
                                     }
                                 }
 
+                                if (beforePer < 100)
+                                {
+                                    pbcTotal.Position = pbcTotal.Position + (100 - beforePer);
+                                    pbcTotal.Update();
+                                }
+                                totalRecievedFileSize = previousTotalRecievedFileSize + downlaodedSize;
+                                lblTotalSize.Text = "(" + string.Format("{0:0,0}", totalRecievedFileSize / 1024) + " / " + string.Format("{0:0,0}", totalUpdateFileSize / 1024) + " KB)";
                                 previousTotalRecievedFileSize = totalRecievedFileSize;
                             }
                         }
@@ -753,11 +766,11 @@ namespace SolnorenAutoUpdater
                     SCLog.Info(">>> GAC 설치중 : {0}", Path.GetFileName(targetFile));
                 }
             }
-            catch (NotImplementedException e)
+            catch (Exception e)
             {
                 if (File.Exists(sourceFile))
                     File.Delete(sourceFile);
-                SCLog.Error("NotImplementedException : ", e.Message);
+                SCLog.Error("Exception : {0}", e.Message);
             }
 
         }
