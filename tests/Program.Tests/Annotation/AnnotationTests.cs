@@ -39,7 +39,7 @@ namespace Program.Tests.Annotation
 
         static string B64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
 
-        // Job 1: bookmarks saved, deleted and read through manageBookmrk; the content is Base64, one entry a "\n\r\n".
+        // Bookmarks saved, deleted and read through manageBookmrk; the content is Base64, one entry a "\n\r\n".
         [Fact]
         public void BookmarksSavedDeletedAndRead()
         {
@@ -60,7 +60,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 2: annotations and annotation groups on the server.
+        // Annotations and annotation groups on the server.
         [Fact]
         public void AnnotationsAndGroupsOnTheServer()
         {
@@ -88,7 +88,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 3: document comparison (GET from the configured server; the JSD one for JSD task codes) and claim text.
+        // Document comparison (GET from the configured server; the JSD one for JSD task codes) and claim text.
         [Fact]
         public void CompareDocumentsAndClaimText()
         {
@@ -114,7 +114,7 @@ namespace Program.Tests.Annotation
 
         static LoginInfo User() => new LoginInfo { cortCd = "000100", csNo = "2024가합1", userId = "u1" };
 
-        // Job 4: memos of a PDF listed, added, modified and removed; the dap document they go into.
+        // Memos of a PDF listed, added, modified and removed; the dap document they go into.
         [Fact]
         public async Task MemosOfAPdf()
         {
@@ -158,7 +158,7 @@ namespace Program.Tests.Annotation
             (PapyrusMemoType.LinkIcon, "29", "<linkIcon " + Common + " name=\"AB12\" color=\"#000000\" linkName=\"갑1\" linkPage=\"4\" linkUrl=\"http://127.0.0.1/x\" />"),
         };
 
-        // Job 5: viewer annotations stored as memos and shown again as the same viewer annotations.
+        // Viewer annotations stored as memos and shown again as the same viewer annotations.
         [Fact]
         public async Task AnnotationsStoredAsMemosAndShownAgain()
         {
@@ -204,7 +204,7 @@ namespace Program.Tests.Annotation
             public override int deleteAnnotation_1(string p_annotName) { Deleted.Add(p_annotName); return 0; }
         }
 
-        // Job 5: the read-only login opened for purpose 2 or 3, the dangGbn "2" session and the size limit refuse, sending nothing.
+        // The read-only login opened for purpose 2 or 3, the dangGbn "2" session and the size limit refuse, sending nothing.
         [Fact]
         public async Task AnnotationRefusals()
         {
@@ -237,7 +237,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 6: bookmarks kept as memos (code 11), shown again as viewer bookmarks.
+        // Bookmarks kept as memos (code 11), shown again as viewer bookmarks.
         [Fact]
         public async Task BookmarksAsMemos()
         {
@@ -263,7 +263,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 7: text and image watermarks written into the dap document's assembly.
+        // Text and image watermarks written into the dap document's assembly.
         [Fact]
         public void WatermarksIntoTheDap()
         {

@@ -24,7 +24,7 @@ namespace Program.Tests.Annotation
             return server;
         }
 
-        // Job 8: approval status, writing, electronic approval status, serial, discard, opinions, pending reasons, certificates.
+        // Approval status, writing, electronic approval status, serial, discard, opinions, pending reasons, certificates.
         [Fact]
         public void ApprovalWorkflow()
         {
@@ -68,7 +68,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 9: document state history and release, statement change, earlier content, form list setting.
+        // Document state history and release, statement change, earlier content, form list setting.
         [Fact]
         public void DocumentStateStatementsAndSettings()
         {
@@ -98,7 +98,7 @@ namespace Program.Tests.Annotation
             }
         }
 
-        // Job 10: evidence, party positions, protocols (titles and statement text), originals, deliveries (sorted), digitisation.
+        // Evidence, party positions, protocols (titles and statement text), originals, deliveries (sorted), digitisation.
         [Fact]
         public void EvidenceProtocolServiceAndDigitisationLists()
         {

@@ -28,7 +28,7 @@ namespace Program.Tests.Biz
     [Collection("TorriNex")]
     public class BizTests
     {
-        // Job 1: launch parameters of the companion viewers, and the install/web fallback when none is installed.
+        // Launch parameters of the companion viewers, and the install/web fallback when none is installed.
         [Fact]
         public void ViewerLaunchParametersAndFallbackWhenNotInstalled()
         {
@@ -77,7 +77,7 @@ namespace Program.Tests.Biz
             }
         }
 
-        // Job 2: a command to the courtroom agents, received by an agent on loopback, answered back.
+        // A command to the courtroom agents, received by an agent on loopback, answered back.
         [Fact]
         public async Task AgentCommandIsReceivedAndAnswered()
         {
@@ -126,7 +126,7 @@ namespace Program.Tests.Biz
             Assert.Equal("connection error", action.Results.Single().Message);
         }
 
-        // Job 3: the case-record manager's calls unwrap data.result; an empty reply gives "".
+        // The case-record manager's calls unwrap data.result; an empty reply gives "".
         [Fact]
         public void CaseRecordCallsReturnDataResult()
         {
@@ -155,7 +155,7 @@ namespace Program.Tests.Biz
             }
         }
 
-        // Job 4: the court downloader's look-ups pass the server's reply through; checkIP posts raw JSON.
+        // The court downloader's look-ups pass the server's reply through; checkIP posts raw JSON.
         [Fact]
         public void CourtDownloaderLookupsAndIpCheck()
         {
@@ -180,7 +180,7 @@ namespace Program.Tests.Biz
             }
         }
 
-        // Job 5: the download file list, read from the server and from a local test folder.
+        // The download file list, read from the server and from a local test folder.
         private const string FileListXml = @"<Main autoStart=""Y"" default_name=""기록"" local=""N"" show=""Y"">
   <SolnorenLog>server log</SolnorenLog>
   <CaseInfo cortCd=""000100"" cortNm=""서울중앙"" csNo=""2024가합1"" csNm=""손해배상"" taskTypCd=""CV""/>
@@ -248,7 +248,7 @@ namespace Program.Tests.Biz
             Assert.Equal(7, list.PageTotal);
         }
 
-        // Job 6: notification users and the LDAP id, with the request headers sent along.
+        // Notification users and the LDAP id, with the request headers sent along.
         [Fact]
         public void NotificationUsersAndLdapId()
         {
@@ -269,7 +269,7 @@ namespace Program.Tests.Biz
             }
         }
 
-        // Job 7: split a document for masking, on the server the settings name (SMKServerUrl).
+        // Split a document for masking, on the server the settings name (SMKServerUrl).
         [Fact]
         public void DocumentSplitOnMaskingServer()
         {

@@ -13,7 +13,7 @@ namespace Program.Tests.Broker
     public class BrokerCollection { }
 
     /// <summary>
-    /// Issue 4: the bridge to the web shell through the process broker. SCGear is static and the
+    /// The bridge to the web shell through the process broker. SCGear is static and the
     /// handshake pipe name is fixed ("ProcessBrokerEx", under Mono the socket
     /// $TMPDIR/CoreFxPipe_ProcessBrokerEx), so these tests run one at a time.
     /// </summary>

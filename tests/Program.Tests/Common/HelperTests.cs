@@ -23,7 +23,7 @@ namespace Program.Tests.Common
 {
     public class HelperTests
     {
-        // Issue 6 job 9: the XML and object helpers.
+        // The XML and object helpers.
         [Fact]
         public void XmlAndObjectHelpers()
         {
@@ -50,7 +50,7 @@ namespace Program.Tests.Common
             Assert.Equal("http://h.example", new Uri("http://h.example:81/p?q").GetRootUri());
         }
 
-        // Issue 6 job 10: the small helpers.
+        // The small helpers.
         [Fact]
         public void SmallHelpers()
         {
@@ -64,7 +64,7 @@ namespace Program.Tests.Common
             Assert.Null(AssemblyUtil.GetGuid(Path.Combine(TestDirs.NewTemp(), "none.dll")));
         }
 
-        // Issue 6 job 11: ObjMain's events through the app-wide aggregators.
+        // ObjMain's events through the app-wide aggregators.
         [Fact]
         public void EventsReachTheirSubscribers()
         {
@@ -82,7 +82,7 @@ namespace Program.Tests.Common
             Assert.Equal(("True", 1), (string.Join(",", seen), actions));
         }
 
-        // Issue 7 job 1: the styled buttons show their colours and image.
+        // The styled buttons show their colours and image.
         [Fact]
         public void StyledButtonsShowTheirColoursAndImage()
         {
@@ -101,7 +101,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 7 job 2: the four localizers, made active, answer in Korean.
+        // The four localizers, made active, answer in Korean.
         [Fact]
         public void LocalizersAnswerInKorean()
         {
@@ -115,7 +115,7 @@ namespace Program.Tests.Common
             Assert.NotEqual(DocumentManagerStringId.DockMenuItemClose.ToString(), DocumentManagerLocalizer.Active.GetLocalizedString(DocumentManagerStringId.DockMenuItemClose));
         }
 
-        // Issue 7 job 3: the grid row of a document is found, focused and selected.
+        // The grid row of a document is found, focused and selected.
         [Fact]
         public void GridRowsOfADocumentAreFocusedAndSelected()
         {

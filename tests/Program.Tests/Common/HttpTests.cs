@@ -27,7 +27,7 @@ namespace Program.Tests.Common
 
         static byte[] Bytes(int n) => Enumerable.Range(0, n).Select(i => (byte)i).ToArray();
 
-        // Issue 6 job 1: a REST action through DacBase, one value taken from the reply.
+        // A REST action through DacBase, one value taken from the reply.
         [Fact]
         public async Task DacPostsToItsControllerAndTakesOneValue()
         {
@@ -49,7 +49,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 2: a Hashtable posted to the application server or a named one; raw replies.
+        // A Hashtable posted to the application server or a named one; raw replies.
         [Fact]
         public void PostsAHashtableAndGetsTheRawReply()
         {
@@ -71,7 +71,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 3: text fetched with the SC headers, and a file downloaded with progress.
+        // Text fetched with the SC headers, and a file downloaded with progress.
         [Fact]
         public async Task FetchesTextWithTheScHeadersAndDownloadsAFile()
         {
@@ -107,7 +107,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 4: WebFileDownload's forms; each blocking form returns after its completion callback.
+        // WebFileDownload's forms; each blocking form returns after its completion callback.
         [Fact]
         public void WebFileDownloadWritesFilesAndCallsBack()
         {
@@ -142,7 +142,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 4: WebFileDownloadExternal, WebFileDownloadIns and the SOLNORENDownload client.
+        // WebFileDownloadExternal, WebFileDownloadIns and the SOLNORENDownload client.
         [Fact]
         public void ExternalAndInstanceDownloadsWriteFilesAndCallBack()
         {
@@ -183,7 +183,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 10: the other HTTP helpers.
+        // The other HTTP helpers.
         [Fact]
         public void OtherHttpHelpersGetPostAndDownload()
         {

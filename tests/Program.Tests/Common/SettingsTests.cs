@@ -28,7 +28,7 @@ namespace Program.Tests.Common
     {
         static string Dat(string name) => Path.Combine(Application.StartupPath, "Dat", name);
 
-        // Issue 6 job 5: the remote version file, the updater refresh, the full-install check and the files to update.
+        // The remote version file, the updater refresh, the full-install check and the files to update.
         // The program keeps its version files in Dat beside its executable (under dotnet test: the test host's folder).
         [Fact]
         public async Task ChecksForASoftwareUpdate()
@@ -77,7 +77,7 @@ namespace Program.Tests.Common
             }
         }
 
-        // Issue 6 job 6: the server stage from app.config (see the test project's App.config).
+        // The server stage from app.config (see the test project's App.config).
         [Fact]
         public void ReadsTheServerStageFromAppConfig()
         {
@@ -95,7 +95,7 @@ namespace Program.Tests.Common
             Assert.Equal("http://files.example.test", DacBase.FileDownloadUrl);
         }
 
-        // Issue 6 job 7: INI files, read and written (a managed body off Windows).
+        // INI files, read and written (a managed body off Windows).
         [Fact]
         public void ReadsAndWritesIniFiles()
         {
@@ -124,7 +124,7 @@ namespace Program.Tests.Common
             finally { File.Delete(config.Replace('\\', Path.DirectorySeparatorChar)); }
         }
 
-        // Issue 6 job 8: system and user settings stored on the server.
+        // System and user settings stored on the server.
         [Fact]
         public void LoadsChangesAndSavesServerStoredSettings()
         {

@@ -10,7 +10,7 @@ namespace Program.Tests.Common
     [Collection("Screen")]
     public class SnapTests
     {
-        // Issue 7 job 4: floating panels snap to each other and to the main form, the touching edges
+        // Floating panels snap to each other and to the main form, the touching edges
         // are outlined in green, and the panels snapped to the form follow it when it is dragged.
         [Fact]
         public void FloatingPanelsSnapAndFollowTheMainForm()

@@ -13,7 +13,7 @@ namespace Program.Tests.Common
 {
     public class WatermarkTests
     {
-        // Issue 7 job 5: text and image watermarks stamped on the viewer's open document.
+        // Text and image watermarks stamped on the viewer's open document.
         [Fact]
         public void WatermarksAreStampedOnTheOpenDocument()
         {

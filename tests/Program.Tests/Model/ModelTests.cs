@@ -16,7 +16,7 @@ namespace Program.Tests.Model
 {
     public class ModelTests
     {
-        // Job 15: the session ticket and the program id that the annotation calls send.
+        // The session ticket and the program id that the annotation calls send.
         [Fact]
         public void LoginInfoGivesTicketAndProgramId()
         {
@@ -27,7 +27,7 @@ namespace Program.Tests.Model
             Assert.Equal("SOLNOREN601", new LoginInfo(LoginInfo.LoginType.bubj).ProgramId);
         }
 
-        // Job 16: a viewer memo type becomes the two-digit Ecdoc code of the same name.
+        // A viewer memo type becomes the two-digit Ecdoc code of the same name.
         [Fact]
         public void MemoTypeMapsToEcdocCodeByName()
         {
@@ -60,7 +60,7 @@ namespace Program.Tests.Model
             Assert.Equal(("GA", "ORG1"), ((string)single["jobKind"], (string)single["fileEdmsDocId"]));
         }
 
-        // Job 18: where a viewed document is kept on disk, named from its ids.
+        // Where a viewed document is kept on disk, named from its ids.
         [Fact]
         public void DocumentPathsFollowIdsAndExtension()
         {
@@ -77,7 +77,7 @@ namespace Program.Tests.Model
             Assert.Equal("", new DocRcrdVo { ecdocId = "E1" }.DownloadedFilePath);
         }
 
-        // Job 19: a split's page text becomes the ordered list of single pages.
+        // A split's page text becomes the ordered list of single pages.
         [Fact]
         public void SplitPagesExpandRangesInOrder()
         {
@@ -88,7 +88,7 @@ namespace Program.Tests.Model
             Assert.Equal("1|2", new DocSplitVO(new DocSplitVO { pages = "1|2" }, false).pages);
         }
 
-        // Job 20: the signed-in user's role on the case's panel.
+        // The signed-in user's role on the case's panel.
         [Fact]
         public void RoleFlagsFollowTheUsersSeat()
         {
@@ -105,7 +105,7 @@ namespace Program.Tests.Model
             Assert.Equal((false, false, false, false, true), Flags("M2"));
         }
 
-        // Job 21: a progress code's label and icon, and the icon found from a label.
+        // A progress code's label and icon, and the icon found from a label.
         [Fact]
         public void ConstLabelAndIconLookUps()
         {
@@ -123,7 +123,7 @@ namespace Program.Tests.Model
     [Collection("TorriNex")]
     public class ModelDownloadTests
     {
-        // Job 17: the download request of a record file, posted as the SC server's download body.
+        // The download request of a record file, posted as the SC server's download body.
         [Fact]
         public void DownloadRequestFetchesTheFile()
         {

@@ -12,7 +12,7 @@ namespace Program.Tests.Model
 {
     public class RepositoryProgressTests
     {
-        // Job 22: progress icons drawn one after another in a grid cell, and a click mapped back to its code.
+        // Progress icons drawn one after another in a grid cell, and a click mapped back to its code.
         [Fact]
         public void IconsDrawnInCellAndClickMappedToCode()
         {

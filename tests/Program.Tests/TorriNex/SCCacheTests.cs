@@ -33,7 +33,7 @@ namespace Program.Tests.TorriNex
             }
         });
 
-        // Job 4: the court list and its look-ups.
+        // The court list and its look-ups.
         [Fact]
         public void LoadsTheCourtListAndLooksCourtsUp()
         {
@@ -59,7 +59,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 5: integrated codes filtered by system, task and extra values.
+        // Integrated codes filtered by system, task and extra values.
         [Fact]
         public void LoadsIntegratedCodesAndFiltersThem()
         {
@@ -80,7 +80,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 6: settings loaded per owner kind, edited, and saved as one batch.
+        // Settings loaded per owner kind, edited, and saved as one batch.
         [Fact]
         public void LoadsEditsAndSavesEnvironmentSettings()
         {
@@ -110,7 +110,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 8: court holidays and date arithmetic.
+        // Court holidays and date arithmetic.
         [Fact]
         public void KnowsCourtHolidaysAndCountsWorkingDays()
         {
@@ -173,7 +173,7 @@ namespace Program.Tests.TorriNex
             UserTaskLst = new[] { new { JdcpcOfcwkTaskTypCd = "CV" } }
         });
 
-        // Job 9: judicial panels, their lists, look-ups and the user's tasks built on them.
+        // Judicial panels, their lists, look-ups and the user's tasks built on them.
         [Fact]
         public void LoadsPanelsAndBuildsTheirLists()
         {
@@ -213,7 +213,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 10: case numbers and format checks.
+        // Case numbers and format checks.
         [Fact]
         public void BuildsAndChecksCaseNumbersAndFormats()
         {
@@ -233,7 +233,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 11: files whose version changed are fetched into their folders.
+        // Files whose version changed are fetched into their folders.
         [Fact]
         public void UpdatesFilesWhoseVersionChanged()
         {
@@ -263,7 +263,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 13: numbered messages from message.ini.
+        // Numbered messages from message.ini.
         [Fact]
         public void ReadsNumberedMessages()
         {
@@ -282,7 +282,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 14: string helpers and the SMKI token.
+        // String helpers and the SMKI token.
         [Fact]
         public void StringHelpersAndSmkiToken()
         {

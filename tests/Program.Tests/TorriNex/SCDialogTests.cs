@@ -17,7 +17,7 @@ namespace Program.Tests.TorriNex
     {
         static void Click(Form form, string text) => DialogWatch.All(form).OfType<Button>().Single(b => b.Text == text).PerformClick();
 
-        // Job 7: the print settings screen shows the user's options for the menu and saves changes.
+        // The print settings screen shows the user's options for the menu and saves changes.
         [Fact]
         public void PrintSettingsScreenShowsAndSavesTheMenuOptions()
         {
@@ -75,7 +75,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 12: message box and confirmation.
+        // Message box and confirmation.
         [Fact]
         public void MessageBoxAndConfirmation()
         {

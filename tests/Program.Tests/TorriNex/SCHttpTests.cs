@@ -16,7 +16,7 @@ namespace Program.Tests.TorriNex
     [Collection("TorriNex")]
     public class SCHttpTests
     {
-        // Job 1: the session goes from program to program as a launch query.
+        // The session goes from program to program as a launch query.
         [Fact]
         public void LaunchQueryCarriesTheSessionToTheNextProgram()
         {
@@ -42,7 +42,7 @@ namespace Program.Tests.TorriNex
             Assert.Equal("사건 a+b&c=d", SCUtil.Decode(SCUtil.Encode("사건 a+b&c=d")));
         }
 
-        // Job 2: calls to the SC server carry the SC headers and a JSON body.
+        // Calls to the SC server carry the SC headers and a JSON body.
         [Fact]
         public async Task PostsJsonWithTheScHeaders()
         {
@@ -97,7 +97,7 @@ namespace Program.Tests.TorriNex
             }
         }
 
-        // Job 3: downloads are named from Content-Disposition; uploads go as multipart.
+        // Downloads are named from Content-Disposition; uploads go as multipart.
         [Fact]
         public async Task DownloadsAndUploadsFiles()
         {

@@ -49,7 +49,7 @@ namespace Program.Tests.Viewer
             return new SolnorenViewerMainBiz(new RequestHeaders { SCUserId = "u1", SCPgmId = "P1" });
         }
 
-        // Job 1: case, user and rights, with the agreement-case branch (a related case of a listed code).
+        // Case, user and rights, with the agreement-case branch (a related case of a listed code).
         [Fact]
         public void CaseUserAndRights()
         {
@@ -113,7 +113,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 2: record and document lists; selectDoevetLst and selectUrgngRcrdDocLst read the record list's caselist.
+        // Record and document lists; selectDoevetLst and selectUrgngRcrdDocLst read the record list's caselist.
         [Fact]
         public void RecordAndDocumentLists()
         {
@@ -164,7 +164,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 3: the judges' panel, each judge placed by member code and mark.
+        // The judges' panel, each judge placed by member code and mark.
         [Fact]
         public void JudgesPanel()
         {
@@ -188,7 +188,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 4: approval from the viewer.
+        // Approval from the viewer.
         [Fact]
         public void ApprovalFromViewer()
         {
@@ -210,7 +210,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 5: property and registry documents.
+        // Property and registry documents.
         [Fact]
         public void PropertyAndRegistryDocuments()
         {
@@ -234,7 +234,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 6: the annotation list, sorted by last change, dates and memo classes split.
+        // The annotation list, sorted by last change, dates and memo classes split.
         [Fact]
         public void AnnotationListSortedByLastChange()
         {
@@ -261,7 +261,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 7: writes and logs; those answering data.{name}.gyulCd share one table, as do those answering data.{name}.
+        // Writes and logs; those answering data.{name}.gyulCd share one table, as do those answering data.{name}.
         [Fact]
         public void WritesAndLogs()
         {
@@ -287,7 +287,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 8: streaming, OCR and keys.
+        // Streaming, OCR and keys.
         [Fact]
         public void StreamingOcrAndKeys()
         {
@@ -312,7 +312,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 9: full-text search on the servers of the settings SearchUrl/SearchUrlJsd.
+        // Full-text search on the servers of the settings SearchUrl/SearchUrlJsd.
         [Fact]
         public void FullTextSearch()
         {
@@ -335,7 +335,7 @@ namespace Program.Tests.Viewer
             }
         }
 
-        // Job 10: viewer common services; the cipher is the server's.
+        // Viewer common services; the cipher is the server's.
         [Fact]
         public void ViewerCommonServices()
         {
