@@ -797,8 +797,8 @@ namespace TorriNex.Component
                 if (dateTime.DayOfWeek == DayOfWeek.Sunday) { return true; }
                 // Yearly holidays are stored with the year "9999", so a fixed month and day
                 // matches in every year. For example, 20220301 is checked against 99990301.
-                string weebToyHldy = "9999" + date.Substring(4, 2) + date.Substring(6, 2);
-                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(weebToyHldy)).FirstOrDefault() != null)
+                string yearlyHldyYmd = "9999" + date.Substring(4, 2) + date.Substring(6, 2);
+                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(yearlyHldyYmd)).FirstOrDefault() != null)
                 {
                     return true;
                 }
@@ -871,8 +871,8 @@ namespace TorriNex.Component
                 // The same as IsHldy, except that Saturday also counts. This is the rule used for
                 // receipt dates on or after 20080322.
                 if (dateTime.DayOfWeek == DayOfWeek.Saturday || dateTime.DayOfWeek == DayOfWeek.Sunday) { return true; }
-                string weebToyHldy = "9999" + date.Substring(4, 2) + date.Substring(6, 2);
-                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(weebToyHldy)).FirstOrDefault() != null)
+                string yearlyHldyYmd = "9999" + date.Substring(4, 2) + date.Substring(6, 2);
+                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(yearlyHldyYmd)).FirstOrDefault() != null)
                 {
                     return true;
                 }

@@ -107,7 +107,7 @@ namespace TorriNex.Component
             }
             catch(Exception ex)
             {
-                WGearMessage?.Invoke(ex.Message.ToString());
+                WGearMessage?.Invoke(ex.Message);
                 SCGearInit();                
                 return false;
             }

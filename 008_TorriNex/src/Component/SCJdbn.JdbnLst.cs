@@ -116,7 +116,7 @@ namespace TorriNex.Component
                         var jdcpcOfcwkTaskTypCd = GetJdcpcOfcwkTaskTypCd();
                         var jdbnTemp = new SCJdbnKeyData();
                         jdbnTemp.JdcpcOfcwkTaskTypCd = jdcpcOfcwkTaskTypCd.GetName();
-                        jdbnTemp.JdbnCd = "Z100";
+                        jdbnTemp.JdbnCd = Enbnc;
                         jdbnTemp.JdbnNm = "전원합의체";
                         jdbnList.Add(jdbnTemp);
                     }

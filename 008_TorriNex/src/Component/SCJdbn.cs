@@ -208,7 +208,7 @@ namespace TorriNex.Component
                     // When the task is filtered out, the panel is skipped below, so this empty
                     // instance is replaced before the name and equity branches read it.
                     SCJdbnKeyData _scJdbn = new SCJdbnKeyData();
-                    string _eqltyYn = "";
+                    string _uprJdbnNm = "";
 
                     // The filter is upper-cased before this check, so "all" and lower-case codes
                     // match too; codes are split on Comma and compared by exact name, so spaces
@@ -276,12 +276,12 @@ namespace TorriNex.Component
                             // JdbnTypCd "1" marks an equity panel; other panels get a trailing
                             // space with nothing after it.
                             if (_scJdbn.JdbnTypCd.Equals("1"))
-                                _eqltyYn = GetUprJdbnNm(_jdbnCd, _jdcpcOfcwkTaskTypCd);
+                                _uprJdbnNm = GetUprJdbnNm(_jdbnCd, _jdcpcOfcwkTaskTypCd);
                             else
-                                _eqltyYn = "";
+                                _uprJdbnNm = "";
 
                             if (_isDspEqltyJdbn)
-                                _txt = _txt + " " + _eqltyYn;
+                                _txt = _txt + " " + _uprJdbnNm;
                         }
 
 

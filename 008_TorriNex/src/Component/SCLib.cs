@@ -33,28 +33,28 @@ namespace TorriNex.Component
                 CheckCsDvs(csDvs);
                 CheckCsSrno(csSerNo);
 
-                var tesYear = SCDate.GetYear(csYear);
-                if (SCUtil.IsEmpty(tesYear))
+                var csYr = SCDate.GetYear(csYear);
+                if (SCUtil.IsEmpty(csYr))
                 {
                     return "";
                 }
 
                 // With isConv true, a type name such as 집행기타 becomes its 3-digit code, and a
                 // numeric code is kept.
-                var tesCsDvs = GetCsDvs(csDvs, true);
-                if (SCUtil.IsEmpty(tesCsDvs))
+                var csDvsCd = GetCsDvs(csDvs, true);
+                if (SCUtil.IsEmpty(csDvsCd))
                 {
                     return "";
                 }
 
-                var tesCsSerNo = GetCsSrno(csSerNo);
-                if (SCUtil.IsEmpty(tesCsSerNo))
+                var csSrno = GetCsSrno(csSerNo);
+                if (SCUtil.IsEmpty(csSrno))
                 {
                     return "";
                 }
 
                 // Example: 2008 + 156 + 0000001 gives 20081560000001.
-                return tesYear + tesCsDvs + tesCsSerNo;
+                return csYr + csDvsCd + csSrno;
             }
             catch (ArgumentNullException ae)
             {
@@ -83,23 +83,23 @@ namespace TorriNex.Component
             try
             {
                 CheckDbCsNo(dbCsNo);
-                var tes = "";
+                var csYr = "";
                 // A first two digits below 20 is taken to mean a 2-digit year form, and only
                 // digits 2 to 3 are shown. Otherwise the full 4-digit year is used. Example:
                 // "2015..." gives "2015", "1998..." gives "1998".
                 if (Convert.ToInt32(dbCsNo.Substring(0, 2)) < 20)
                 {
-                    tes = GetCsYrOfCsNo(dbCsNo);
+                    csYr = GetCsYrOfCsNo(dbCsNo);
                 }
                 else
                 {
-                    tes = dbCsNo.Substring(0, 4);
+                    csYr = dbCsNo.Substring(0, 4);
                 }
                 var nm = GetCsDvsCdToNm(GetCsDvsOfCsNo(dbCsNo));
                 var srNo = GetCsSrnoOfCsNo(dbCsNo);
                 // The output format is year, case type name, a space, then the serial with leading
                 // zeros removed. Example: 20151560000001 gives "2015" + name + " 1".
-                var ret = tes + nm + " " + srNo;
+                var ret = csYr + nm + " " + srNo;
                 if (isExtnJdbn)
                 {
                     if (SCUtil.IsEmpty(cortCd))
@@ -139,16 +139,16 @@ namespace TorriNex.Component
                 // The cortCd and isExtnJdbn arguments are not passed on here, so GetOtptCsNo
                 // returns the bare number. Spaces are then removed, and the court prefix is added
                 // below only once.
-                var tes = SCUtil.SkipSpaces(GetOtptCsNo((dbCsNo)));
+                var otptCsNo = SCUtil.SkipSpaces(GetOtptCsNo(dbCsNo));
                 if (isExtnJdbn)
                 {
                     if (SCUtil.IsEmpty(cortCd))
                     {
                         cortCd = SCCort.GetCortCd();
                     }
-                    return SCCort.GetBdcrtNm(cortCd) + tes;
+                    return SCCort.GetBdcrtNm(cortCd) + otptCsNo;
                 }
-                return tes;
+                return otptCsNo;
             }
             catch (ArgumentNullException ae)
             {
@@ -190,7 +190,7 @@ namespace TorriNex.Component
                     {
                         // The 9 leading digits are weighted 1,3,7 in turn. Only the first 9 digits
                         // take part, and the 10th digit is the check digit.
-                        iAmt += Convert.ToInt32(Convert.ToInt32(bankNo.Substring(i, 1)) * Convert.ToInt32(iWeight.Substring(i, 1)));
+                        iAmt += Convert.ToInt32(bankNo.Substring(i, 1)) * Convert.ToInt32(iWeight.Substring(i, 1));
                     }
 
                     // The check digit is 9 minus the weighted sum mod 10. Example: a sum of 87
@@ -1456,9 +1456,7 @@ namespace TorriNex.Component
                 // 0.5*500/999*8999999999 + 1000000000, about 3252252251. A millisecond value of 0
                 // is skipped above, so the product is never 0. Only rdNo*ms close to 999 pushes
                 // the value to the top of the range.
-                var tes = Math.Round(Convert.ToDouble(rdNo * ms) / 999 * 8999999999 + 1000000000);
-
-                return tes.ToString();
+                return Math.Round(rdNo * ms / 999 * 8999999999 + 1000000000).ToString();
             }
             catch (ArgumentNullException ae)
             {

@@ -597,7 +597,7 @@ namespace TorriNex.Component
 				num = SCUtil.SkipZero(num);
 				if (Int64.TryParse(num, out long result))
 				{
-					return string.Format("{0:N0}", Convert.ToInt64(result));
+					return string.Format("{0:N0}", result);
 				}
 			}
 			catch (ArgumentNullException e)
@@ -757,7 +757,7 @@ namespace TorriNex.Component
 				}
 
 				// 기본값 21바이트에서 18바이트로 변경
-				iAvrgLen = Convert.ToInt32((piByte - GetByteLen(psStr)) / (psStr.Length - 1));
+				iAvrgLen = (piByte - GetByteLen(psStr)) / (psStr.Length - 1);
 				// If the text already fills piByte or more, no gap is possible, and the text is
 				// returned with its spaces removed.
 				if (iAvrgLen <= 0)
@@ -780,7 +780,7 @@ namespace TorriNex.Component
 				// 가운데에 강제로 공백 1개 추가
 				if (GetByteLen(sNmCenter) == (piByte - 1) && psStr.Length % 2 == 0)
 				{
-					sNmCenter = sNmCenter.Substring(0, Convert.ToInt32(sNmCenter.Length / 2)) + " " + sNmCenter.Substring(Convert.ToInt32(sNmCenter.Length / 2));
+					sNmCenter = sNmCenter.Substring(0, sNmCenter.Length / 2) + " " + sNmCenter.Substring(sNmCenter.Length / 2);
 				}
 
 				return sNmCenter;
@@ -1030,10 +1030,10 @@ namespace TorriNex.Component
 				// The two patterns are not anchored, so they only require that at least one
 				// allowed character appears somewhere in filterStr. The left-match mode (isLike)
 				// does not allow '-' in its character set.
-				Regex twdR = new Regex("[a-zA-Z0-9, -]+");
-				Regex twoR = new Regex("[a-zA-Z0-9, ]+");
-				if ((isLike && !twoR.IsMatch(filterStr)) ||
-					(!isLike && !twdR.IsMatch(filterStr))
+				Regex rangeRegex = new Regex("[a-zA-Z0-9, -]+");
+				Regex likeRegex = new Regex("[a-zA-Z0-9, ]+");
+				if ((isLike && !likeRegex.IsMatch(filterStr)) ||
+					(!isLike && !rangeRegex.IsMatch(filterStr))
 					)
 				{
 					SCUtil.ShowMsg("오류", "올바른 범위 형식이 아닙니다.");

@@ -233,8 +233,7 @@ namespace TorriNex.Message
 		{
 			// The dots are unescaped and match any character; the ID must end with four digits.
 			Regex regex = new Regex("scmsg.[a-z]{3,4}.[i,w,e,c]{1}_[0-9]{4}$", RegexOptions.None);
-			var pattern = regex.IsMatch(messageId);
-			if (pattern == false)
+			if (!regex.IsMatch(messageId))
 			{
 				throw new Exception("메세지 ID 의 패턴을(ex : scmsg.stg.w_0001) 확인하세요.");
 			}
