@@ -473,7 +473,7 @@ namespace Solnoren.Dac
         /// <returns></returns>
         public string selectDocCmprs(string param)
         {
-            string callUrl = "";
+            string result = "";
             string taskCd = "";
             // The check is "> 0", not ">= 0", so a string that begins with "taskCd=" yields no
             // task code and takes the default branch.
@@ -489,14 +489,14 @@ namespace Solnoren.Dac
             // straddling pair such as "G," selects DocCmprsUrlJsd. No task code selects DocCmprsUrl.
             if (!string.IsNullOrEmpty(taskCd) && "HG,HY,SB,GB,GS,YJ".Contains(taskCd))
             {
-                callUrl = SolnorenHttp.GetExtraSOLNOREN("DocCmprsUrlJsd", param);
+                result = SolnorenHttp.GetExtraSOLNOREN("DocCmprsUrlJsd", param);
             }
             else
             {
-                callUrl = SolnorenHttp.GetExtraSOLNOREN("DocCmprsUrl", param);
+                result = SolnorenHttp.GetExtraSOLNOREN("DocCmprsUrl", param);
             }
 
-            return callUrl;
+            return result;
         }
 
         /// <summary>

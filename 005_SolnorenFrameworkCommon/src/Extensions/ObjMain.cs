@@ -103,8 +103,7 @@ namespace Solnoren.Framework.Common.Extensions
         public static XmlElement GetFirstElementsByTagName(this XmlElement subject, string tagName)
         {
             XmlNodeList nodeList = subject.GetElementsByTagName(tagName);
-            XmlElement retVal = nodeList.Count > 0 ? nodeList[0] as XmlElement : null;
-            return retVal;
+            return nodeList.Count > 0 ? nodeList[0] as XmlElement : null;
         }
         #endregion XmlDocumnet
 

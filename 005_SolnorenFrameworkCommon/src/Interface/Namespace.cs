@@ -1,4 +1,4 @@
 namespace Solnoren.Framework.Common.Interface
 {
-    // SCEnvSystem names this namespace in a using; the first commit holds no type in it.
+    // SCEnvSystem names this namespace in a using; no type lives in it.
 }

@@ -391,47 +391,39 @@ namespace Solnoren.Framework.Common.Util
                 object oFuncName = Marshal.GetDelegateForFunctionPointer(intPtrFuncName, typeof(remoteSignWithSerialCache));
                 remoteSignWithSerialCache bRemoteSignWithSerialCache = (remoteSignWithSerialCache)oFuncName;
 
-                string a = SERVER_ADDRESS;
-                string b = CASTRING_YESSIGN_SIGNGATE;
-                string d = data.FileName;
-                string e = data.FileDate;
-
                 // The value 256 is the option flag passed to the native call, the same one the
                 // other signing calls start from. Its meaning is defined by the vendor library.
-                int h = 256;
+                int option = 256;
                 string charSet = "UTF-8";
 
-                // The arguments map as a=address, b=CA list, c=FileName, d=FileDate, e=FileHash,
-                // f=256, g="", h="UTF-8". The local names d and e do not match the delegate's
-                // parameter positions.
                 IntPtr proc = bRemoteSignWithSerialCache(
-                    a,
-                    b,
-                    d,
-                    e,
+                    SERVER_ADDRESS,
+                    CASTRING_YESSIGN_SIGNGATE,
+                    data.FileName,
+                    data.FileDate,
                     data.FileHash,
-                    h,
+                    option,
                     "",
                     charSet,
                     out vResultData);
 
                 // Both strings are copied before either pointer is freed. Reading after _CSMemFree
                 // would touch released native memory.
-                var a2 = Marshal.PtrToStringAnsi(proc);
-                var a3 = Marshal.PtrToStringAnsi(vResultData);
+                var status = Marshal.PtrToStringAnsi(proc);
+                var resultData = Marshal.PtrToStringAnsi(vResultData);
                 _CSMemFree(vResultData);
                 _CSMemFree(proc);
 
                 // Success means the status string is exactly "0|". Anything else, including a null
                 // status, is treated as failure, and the status string becomes the error message.
-                if ("0|".Equals(a2))
+                if ("0|".Equals(status))
                 {
                     data.Success = true;
-                    data.SignResultData = a3;
+                    data.SignResultData = resultData;
                 }
                 else
                 {
-                    data.ErrorMessage = a2;
+                    data.ErrorMessage = status;
                     data.Success = false;
                 }
             }

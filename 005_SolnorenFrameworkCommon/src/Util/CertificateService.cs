@@ -60,16 +60,16 @@ namespace Solnoren.Framework.Common.Util
         public X509Certificate2 SignCert => signCert;
 
 
-        private string _serialCertString;
+        private string _signCertString;
         public string SignCertString
         {
-            get { return _serialCertString; }
+            get { return _signCertString; }
             set
             {
-                _serialCertString = value;
-                if (string.IsNullOrEmpty(_serialCertString) == false)
+                _signCertString = value;
+                if (string.IsNullOrEmpty(_signCertString) == false)
                 {
-                    signCert = new X509Certificate2(Encoding.UTF8.GetBytes(_serialCertString));
+                    signCert = new X509Certificate2(Encoding.UTF8.GetBytes(_signCertString));
                 }
             }
         }
@@ -83,8 +83,7 @@ namespace Solnoren.Framework.Common.Util
         {
             get
             {
-                string sRet = signCert?.GetSerialNumberString();
-                return sRet;
+                return signCert?.GetSerialNumberString();
             }
         }
 

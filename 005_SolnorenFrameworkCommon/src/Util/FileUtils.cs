@@ -14,12 +14,11 @@ namespace Solnoren.Framework.Common.Util
         /// <summary>
         ///	지정한 파일을 지운다.
         /// </summary>
-        /// <param name="dirName"></param>
-        public static void RemoveFile(string dirName)
+        /// <param name="filePath"></param>
+        public static void RemoveFile(string filePath)
         {
-            // The name says dirName, but this deletes a file only; a directory path makes Exists
-            // false, so nothing happens.
-            FileInfo oFile = new FileInfo(dirName);
+            // This deletes a file only; a directory path makes Exists false, so nothing happens.
+            FileInfo oFile = new FileInfo(filePath);
 
             if (oFile.Exists)
                 oFile.Delete();

@@ -47,8 +47,7 @@ namespace Solnoren.Framework.Common.Util
             var requestUrl = GetAbsoluteUrl(url);
             var jsonParams = SerializeRequestParameters(reqParams);
             var result = SCHttp.HttpWebRequest(requestUrl, jsonParams, true);
-            var parseResult = ParseResponseResult<T>(result, jsonPathes, requestUrl);
-            return parseResult;
+            return ParseResponseResult<T>(result, jsonPathes, requestUrl);
         }
 
         /// <summary>
@@ -130,8 +129,7 @@ namespace Solnoren.Framework.Common.Util
                 throw new System.Web.HttpException(500, "Internal Server Error");
             });
 
-            var parseResult = ParseResponseResult<T>(sresult, jsonPathes, requestUrl);
-            return parseResult;
+            return ParseResponseResult<T>(sresult, jsonPathes, requestUrl);
         }
 
         /// <summary>

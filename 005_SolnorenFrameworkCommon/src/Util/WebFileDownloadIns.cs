@@ -341,22 +341,22 @@ namespace Solnoren.Framework.Common.Util
                         endLength = httpWebResponse.ContentLength;
 
                         byte[] buffer = new byte[4096];
-                        int access = 0;
+                        int bytesRead = 0;
 
                         do
                         {
-                            access = sIn.Read(buffer, 0, buffer.Length);
+                            bytesRead = sIn.Read(buffer, 0, buffer.Length);
                             // The final read returns 0, so progress fires once more with an
                             // unchanged count after the last chunk.
-                            downLength = downLength + access;
-                            sOut.Write(buffer, 0, access);
+                            downLength = downLength + bytesRead;
+                            sOut.Write(buffer, 0, bytesRead);
 
                             if (param.progressEvent != null)
                             {
                                 param.progressEvent(downLength, endLength);
                             }
 
-                        } while (access != 0);
+                        } while (bytesRead != 0);
                     }
                 }
             }
@@ -453,20 +453,20 @@ namespace Solnoren.Framework.Common.Util
             {
                 long endLength = response.ContentLength;
                 byte[] buffer = new byte[4096];
-                int access = 0;
+                int bytesRead = 0;
                 long downLength = 0;
                 do
                 {
-                    access = sIn.Read(buffer, 0, buffer.Length);
-                    downLength = downLength + access;
-                    sOut.Write(buffer, 0, access);
+                    bytesRead = sIn.Read(buffer, 0, buffer.Length);
+                    downLength = downLength + bytesRead;
+                    sOut.Write(buffer, 0, bytesRead);
 
                     if (progressEvent != null)
                     {
                         progressEvent(downLength, endLength);
                     }
 
-                } while (access != 0);
+                } while (bytesRead != 0);
             }
         }
 

@@ -75,7 +75,7 @@ namespace Solnoren.Framework.Common.Util
         {
             SCLog.Info("WebRequester.GetTextRequest() Start, requestUrl=" + requestUrl);
 
-            string responseBody = null;
+            string requestBody = null;
 
             if (requestParams != null)
             {
@@ -83,12 +83,12 @@ namespace Solnoren.Framework.Common.Util
                 // bizData wrapper.
                 if (_isOtpt)
                 {
-                    responseBody = JsonConvert.SerializeObject(requestParams);
+                    requestBody = JsonConvert.SerializeObject(requestParams);
                     //바꾸지 않고 다시 {, } 를 쓰기
                     if (_withSmkiToken)
                     {
                         //마지막 }을 찾아서 그것을 ,"smkiToken":"....."} 로 변경
-                        var idx = responseBody.LastIndexOf("}");
+                        var idx = requestBody.LastIndexOf("}");
                         // An index of 0 means the text is only "}" or starts with it, so the
                         // splice is skipped. A missing brace gives -1 and is skipped too.
                         if (idx > 0)
@@ -96,7 +96,7 @@ namespace Solnoren.Framework.Common.Util
                             var smkiToken = SolnorenUtil.GetSmkiToken();
                             // The token is concatenated without JSON escaping, so a quote or
                             // backslash in it would break the body.
-                            responseBody = responseBody.Substring(0, idx) + ",\"smkiToken\":\"" + smkiToken + "\"}";
+                            requestBody = requestBody.Substring(0, idx) + ",\"smkiToken\":\"" + smkiToken + "\"}";
                         }
                     }
                 }
@@ -104,19 +104,19 @@ namespace Solnoren.Framework.Common.Util
                 {
                     var smkiToken = SolnorenUtil.GetSmkiToken();
                     // Example of the wrapped form: {"bizData":{...},"smkiToken":"..."}.
-                    responseBody = JsonConvert.SerializeObject(new { bizData = requestParams, smkiToken = smkiToken });
+                    requestBody = JsonConvert.SerializeObject(new { bizData = requestParams, smkiToken = smkiToken });
                 }
                 else
-                    responseBody = JsonConvert.SerializeObject(new { bizData = requestParams });
+                    requestBody = JsonConvert.SerializeObject(new { bizData = requestParams });
             }
-            SCLog.Debug("WebFileDownloader.GetPostRequest()  url : " + requestUrl + ",\nparam : " + responseBody);
+            SCLog.Debug("WebFileDownloader.GetPostRequest()  url : " + requestUrl + ",\nparam : " + requestBody);
 
             // With a null method the request keeps the HttpWebRequest default of GET, unless a
             // body is written below, in which case POST is used.
             var request = (HttpWebRequest)WebRequest.Create(requestUrl);
             if (method != null)
                 request.Method = method;
-            else if (responseBody != null)
+            else if (requestBody != null)
                 request.Method = "POST";
 
             request.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)";
@@ -149,9 +149,9 @@ namespace Solnoren.Framework.Common.Util
 
             // The body is written here, so the request returned is already committed. Its headers
             // can no longer be changed after this point.
-            if (responseBody != null)
+            if (requestBody != null)
             {
-                byte[] requestData = Encoding.UTF8.GetBytes(responseBody);
+                byte[] requestData = Encoding.UTF8.GetBytes(requestBody);
                 request.ContentLength = requestData.Length;
                 using (var requestStream = request.GetRequestStream())
                 {
@@ -349,7 +349,6 @@ namespace Solnoren.Framework.Common.Util
                         {
                             RestfulResponseData messageData = (RestfulResponseData)(object)readed;
                             messageData.Data = responseText;
-                            readed = (T)(object)messageData;
                         }
                     }
                 }

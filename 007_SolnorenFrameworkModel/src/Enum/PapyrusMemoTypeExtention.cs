@@ -15,7 +15,7 @@ namespace Solnoren.Framework.Model.Enum
 
             // A name with no Ecdoc counterpart ends up as None (0), which throws instead of
             // sending code "00".
-            if ((byte)ecdocMemoType == 0)
+            if (ecdocMemoType == EcdocMemoType.None)
                 throw new System.ApplicationException("EcdocMemoType is None");
             // Pads to two digits. For example, Highlight gives "01" and Bookmark gives "11".
             return ((byte)ecdocMemoType).ToString().PadLeft(2, '0');

@@ -78,7 +78,7 @@ namespace Solnoren.Framework.Model.Repository
                 if (null == _progressList)
                     _progressList = new List<RepositoyVO>();
 
-                var solnorenConst = Model.Const.SolnorenConst.solnorenConst.Cast<Model.Const.SolnorenConst>().Where(x => x.constCd == progressGbn).Select(x => new { text = x.constText, img = x.constImg }).FirstOrDefault();
+                var solnorenConst = Model.Const.SolnorenConst.solnorenConst.Where(x => x.constCd == progressGbn).Select(x => new { text = x.constText, img = x.constImg }).FirstOrDefault();
                 RepositoyVO progress = new RepositoyVO();
                 string image_path = "";
                 string text = "";

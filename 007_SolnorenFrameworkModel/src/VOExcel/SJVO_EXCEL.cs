@@ -249,11 +249,11 @@ namespace Solnoren.Framework.Model.VOExcel
             if (pSjVO.dgtzYn != null && pSjVO.dgtzYn == "N")
             {
                 EDocFileVO edocfile = new EDocFileVO();
-                foreach (EDocFileVO aa in eDocFileList)
+                foreach (EDocFileVO eDocFile in eDocFileList)
                 {
                     if (edocfile.ecdocId == pSjVO.ecdocId && edocfile.ecdocDtlSeq == pSjVO.ecdocDtlSeq && edocfile.elcJgYn == "N")
                     {
-                        edocfile = aa;
+                        edocfile = eDocFile;
                         break;
                     }
                 }

@@ -629,11 +629,11 @@ namespace Solnoren.Framework.Model.VO.DownLoader
                             if (name.Equals(doc.DocName))
                             {
 
-                                foreach (MergeData fileid in doc.MergeList)
+                                foreach (MergeData mergeData in doc.MergeList)
                                 {
-                                    if (mergeIdList.ContainsKey(fileid.MergeFileID) == false)
+                                    if (mergeIdList.ContainsKey(mergeData.MergeFileID) == false)
                                     {
-                                        mergeIdList.Add(fileid.MergeFileID, fileid.SavePath);
+                                        mergeIdList.Add(mergeData.MergeFileID, mergeData.SavePath);
                                     }
                                 }
 
@@ -651,18 +651,18 @@ namespace Solnoren.Framework.Model.VO.DownLoader
                 {
                     if (recordID.Equals(data.RecordID))
                     {
-                        foreach (KeyValuePair<string, string> list in mergeIdList)
+                        foreach (KeyValuePair<string, string> entry in mergeIdList)
                         {
-                            foreach (FileData recordData in data.FileList)
+                            foreach (FileData fileData in data.FileList)
                             {
-                                if (list.Key.Equals(recordData.FileID))
+                                if (entry.Key.Equals(fileData.FileID))
                                 {
-                                    if (addrSaveDic.ContainsKey(recordData.FileAddress))
+                                    if (addrSaveDic.ContainsKey(fileData.FileAddress))
                                     {
                                         break;
                                     }
 
-                                    addrSaveDic.Add(recordData.FileAddress, list.Value);
+                                    addrSaveDic.Add(fileData.FileAddress, entry.Value);
                                     break;
                                 }
                             }
@@ -823,13 +823,13 @@ namespace Solnoren.Framework.Model.VO.DownLoader
         {
             string tempPath = string.Empty;
 
-            foreach (RecordData file in _RecordDataList)
+            foreach (RecordData record in _RecordDataList)
             {
-                foreach (DocData doc in file.DocList)
+                foreach (DocData doc in record.DocList)
                 {
                     if ("Y".Equals(_Compress))
                     {
-                        tempPath = GetTempPath(file.RecordID + "\\" + doc.DocSerial);
+                        tempPath = GetTempPath(record.RecordID + "\\" + doc.DocSerial);
                     }
                     else
                     {
@@ -838,7 +838,7 @@ namespace Solnoren.Framework.Model.VO.DownLoader
 
                     foreach (MergeData mergeFile in doc.MergeList)
                     {
-                        foreach (FileData fileData in file.FileList)
+                        foreach (FileData fileData in record.FileList)
                         {
                             if (mergeFile.MergeFileID.Equals(fileData.FileID))
                             {

@@ -8,9 +8,9 @@ namespace Quaneto.Cm.Util
 {
     public static class FileUtils
     {
-        public static void RemoveFile(string dirName)
+        public static void RemoveFile(string filePath)
         {
-            FileInfo remfile = new FileInfo(dirName);
+            FileInfo remfile = new FileInfo(filePath);
 
             if (remfile.Exists)
             {
