@@ -1350,9 +1350,9 @@ namespace EltaVia
 
             string recordID = SelectedDataList[m_RecordCnt].DocsData.RecordID;
             string docName = SelectedDataList[m_RecordCnt].docName;
-            int percentState = _FileListData.GetDownloadPrcoessState(recordID, docName);
+            int processState = _FileListData.GetDownloadPrcoessState(recordID, docName);
 
-            if (percentState == 1)
+            if (processState == 1)
             {
                 // The SUCCESS state persists over many calls, so the Contains check makes the
                 // finished event and the CompletedDataList entry happen only once per document.
@@ -1365,7 +1365,7 @@ namespace EltaVia
                     CompletedDataList.Add(SelectedDataList[m_RecordCnt]);
                 }
             }
-            else if (percentState == -1)
+            else if (processState == -1)
             {
                 // Unlike success, the failure event is not deduplicated and fires on every call
                 // that sees FAIL for the current document.

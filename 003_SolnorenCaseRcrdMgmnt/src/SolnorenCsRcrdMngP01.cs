@@ -332,9 +332,9 @@ namespace SolnorenCaseRcrdMgmnt
 				for (int i = 1; i <= maxInputCount; i++)
 				{
 					bool isWrongPw = false;
-					SolnorenInputPassword solnorenSetPassword = new SolnorenInputPassword("다음 문서의 비밀번호를 입력해주세요.\n"+ sourceFileName, false);
-					solnorenSetPassword.InputPasswordEvent += InputPasswordEvent;
-					if (solnorenSetPassword.ShowDialog()== DialogResult.Cancel)
+					SolnorenInputPassword inputPasswordDialog = new SolnorenInputPassword("다음 문서의 비밀번호를 입력해주세요.\n"+ sourceFileName, false);
+					inputPasswordDialog.InputPasswordEvent += InputPasswordEvent;
+					if (inputPasswordDialog.ShowDialog()== DialogResult.Cancel)
 					{
 						return -1;
                     }
@@ -973,9 +973,9 @@ namespace SolnorenCaseRcrdMgmnt
 				{
 					return false;
 				}
-				var i = JObject.Parse(result);
+				var myCase = JObject.Parse(result);
 
-				if (i == null || i["csNo"] == null || !i["csNo"].ToString().Equals(csNo))
+				if (myCase == null || myCase["csNo"] == null || !myCase["csNo"].ToString().Equals(csNo))
 				{
 					return false;
 				}

@@ -178,7 +178,7 @@ namespace Solnoren.Biz
 
                                 // Entries that share ecdocId go into one record, in the order they
                                 // appear.
-                                var findData = true;
+                                var isNewRecord = true;
                                 foreach (var record in fileList.RecordDataList)
                                 {
                                     //record.RecordID가 같다면, 같은 기록 list에 추가
@@ -187,13 +187,13 @@ namespace Solnoren.Biz
                                         record.FileList.Add(fileData);
                                         record.DocList.Add(docData);
 
-                                        findData = false;
+                                        isNewRecord = false;
                                         break;
                                     }
                                 }
 
                                 //record.RecordID가 다르다면, 새로 추가
-                                if (findData)
+                                if (isNewRecord)
                                 {
                                     var record = new RecordData();
                                     record.RecordID = paramCollection["ecdocId"];

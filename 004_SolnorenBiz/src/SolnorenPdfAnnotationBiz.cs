@@ -1085,8 +1085,6 @@ namespace Solnoren.Biz
         {
             var xeAnnotation = (XmlElement)xdXfdf.ChildNodes[0];
             string bbox = xeAnnotation.Attributes["rect"].Value;
-            // Despite its name, this value holds the viewer rect and becomes the bbox attribute.
-            string ctime = bbox;
             string author = xeAnnotation.Attributes["subject"].Value;
             string subject = xeAnnotation.Attributes["title"].Value;
             string show = "";
@@ -1140,7 +1138,7 @@ namespace Solnoren.Biz
             xeAnnotation2.Attributes.Append(atrpage);
 
             var atrbbox = xdAppearance.CreateAttribute("bbox");
-            atrbbox.Value = ctime;
+            atrbbox.Value = bbox;
             xeAnnotation2.Attributes.Append(atrbbox);
 
             var atrctime = xdAppearance.CreateAttribute("ctime");
@@ -1214,7 +1212,6 @@ namespace Solnoren.Biz
             string ctime = "1349064391";
             string mtime = "1349064391";
             string bbox = xeAnnotation.Attributes["rect"].Value;
-            string ctime42 = bbox;
             string author = xeAnnotation.Attributes["subject"].Value;
             string subject = xeAnnotation.Attributes["title"].Value;
             string show = "";
@@ -1262,7 +1259,7 @@ namespace Solnoren.Biz
             atrtype.Value = "8";
             atrversion.Value = theversion;
             atrpage.Value = (Convert.ToInt16(xeAnnotation.Attributes["page"].Value) + 1).ToString();
-            atrbbox.Value = ctime42;
+            atrbbox.Value = bbox;
             atrctime.Value = ctime;
             atrmtime.Value = mtime;
             atrcolor.Value = ConvertToRgbColor(xeAnnotation.Attributes["color"].Value);
@@ -1329,7 +1326,6 @@ namespace Solnoren.Biz
             string[] bbox_array = bbox.Split(',');
             Convert.ToDouble(bbox_array[1]);
             Convert.ToDouble(bbox_array[3]);
-            string ctime42 = bbox;
             string author = xeAnnotation.Attributes["subject"].Value;
             string subject = xeAnnotation.Attributes["title"].Value;
 
@@ -1378,7 +1374,7 @@ namespace Solnoren.Biz
             atrtype.Value = "18";
             atrversion.Value = theversion;
             atrpage.Value = (Convert.ToInt16(xeAnnotation.Attributes["page"].Value) + 1).ToString();
-            atrbbox.Value = ctime42;
+            atrbbox.Value = bbox;
             atrctime.Value = ctime;
             atrmtime.Value = mtime;
             atrcolor.Value = ConvertToRgbColor(xeAnnotation.Attributes["color"].Value);

@@ -2605,7 +2605,7 @@ namespace Solnoren.Biz
         {
             try
             {
-                string gyulCd = "";
+                string designateSpnStat = "";
                 SCLog.Debug("--------------------------------------------------------------------------------");
                 SCLog.Debug("공시송달 대상 업데이트 시작 : {0}", JsonConvert.SerializeObject(param));
                 string result = new SolnorenViewerMainDac().designateSpnStat(param);
@@ -2613,14 +2613,14 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(result))
                 {
                     JObject resultObj = JObject.Parse(result);
-                    gyulCd = resultObj["data"]["designateSpnStat"].ToString();
+                    designateSpnStat = resultObj["data"]["designateSpnStat"].ToString();
 
-                    return gyulCd.Replace("\"","");
+                    return designateSpnStat.Replace("\"","");
 
                 }
                 SCLog.Debug("공시송달 대상 업데이트 종료");
 
-                return gyulCd;
+                return designateSpnStat;
             }
             catch (JsonReaderException ex)
             {
@@ -2937,7 +2937,7 @@ namespace Solnoren.Biz
         /// <returns></returns>
         public string generateEcypnKey(Hashtable param)
         {
-            string gyulCd = "";
+            string ecypnKey = "";
             try
             {
                 SCLog.Debug("--------------------------------------------------------------------------------");
@@ -2947,11 +2947,11 @@ namespace Solnoren.Biz
                 if (!string.IsNullOrEmpty(result))
                 {
                     JObject resultObj = JObject.Parse(result);
-                    gyulCd = resultObj["data"]["ecypnKey"].ToString();
+                    ecypnKey = resultObj["data"]["ecypnKey"].ToString();
                 }
                 SCLog.Debug("판결문 검색 인증키 생성 종료");
 
-                return gyulCd;
+                return ecypnKey;
 
             }
             catch (JsonReaderException ex)

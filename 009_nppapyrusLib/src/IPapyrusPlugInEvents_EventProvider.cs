@@ -41,7 +41,7 @@ namespace nppapyrusLib
 			m_ConnectionPointContainer.FindConnectionPoint(ref mydGuid, out pCP);
 			// The reference is kept so that later add_ calls reuse it. It is released only through
 			// ReleaseComObject, once the last handler is removed.
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -76,7 +76,7 @@ namespace Solnoren.Biz.ScAgent
         /// </summary>
         public async Task<string> SendMessageAsync(TcpClient client, IPAddress ipAddress, int port, object message, AgentActionResults results)
         {
-            string sendData = null;
+            string reply = null;
 
             try
             {
@@ -85,15 +85,15 @@ namespace Solnoren.Biz.ScAgent
             catch (SocketException ex) //브로드캐스트에서 host name을 찾을 수 없는 오류
             {
                 SCLog.Error(ex);
-                sendData = "connection error";
+                reply = "connection error";
             }
             catch (Exception ex)
             {
                 SCLog.Error(ex);
-                sendData = "unknown error";
+                reply = "unknown error";
             }
 
-            if (sendData == null)
+            if (reply == null)
             {
                 if (client.Connected)
                 {
@@ -110,44 +110,44 @@ namespace Solnoren.Biz.ScAgent
 
                             client.Close();
 
-                            sendData = (read < 1) ? null : Encoding.UTF8.GetString(receiveBytes, 0, read);
+                            reply = (read < 1) ? null : Encoding.UTF8.GetString(receiveBytes, 0, read);
 
-                            if (!string.IsNullOrEmpty(sendData))
+                            if (!string.IsNullOrEmpty(reply))
                             {
-                                if (!byte.TryParse(sendData, out byte send_code))
-                                    SCLog.Info("서버로 부터 송신코드 응답을 수신 받았습니다. >> " + sendData);
+                                if (!byte.TryParse(reply, out byte send_code))
+                                    SCLog.Info("서버로 부터 송신코드 응답을 수신 받았습니다. >> " + reply);
                                 else if (send_code == (byte)Solnoren.Framework.Model.ScAgent.Enum.AgentActionType.Hello || send_code == (byte)Solnoren.Framework.Model.ScAgent.Enum.AgentActionType.Response || send_code == (byte)Solnoren.Framework.Model.ScAgent.Enum.AgentActionType.Request)
                                     SCLog.Info("서버로 부터 송신코드 응답을 수신 받았습니다. >> " + ((Solnoren.Framework.Model.ScAgent.Enum.AgentActionType)send_code).ToString());
                                 else
-                                    SCLog.Info("서버로 부터 송신코드 응답을 수신 받았습니다. >> " + sendData);
+                                    SCLog.Info("서버로 부터 송신코드 응답을 수신 받았습니다. >> " + reply);
                             }
                         }
                     }
                     catch (ObjectDisposedException ex) //네트워크 스트림이 닫힌 경우 또는 내부 네트워크 소켓이 닫힌 경우
                     {
                         SCLog.Error(ex, " System.Net.Sockets.NetworkStream가 닫힌 경우 또는 네트워크에서 읽는 동안 오류가 발생한 경우");
-                        sendData = "네트워크에서 읽는 동안 오류 발생";
+                        reply = "네트워크에서 읽는 동안 오류 발생";
                     }
                     catch (System.IO.IOException ex) //네트워크 스트림이 닫힌 경 내부 네트워크 소켓이 닫힌 경우
                     {
                         SCLog.Error(ex, "내부 System.Net.Sockets.Socket이 닫힌 경우");
-                        sendData = "Socket이 닫힘";
+                        reply = "Socket이 닫힘";
                     }
                     catch (Exception ex)
                     {
                         SCLog.Error(ex, "");
-                        sendData = "unknown error";
+                        reply = "unknown error";
                     }
                 }
                 else
                 {
-                    sendData = "connection error";
+                    reply = "connection error";
                 }
             }
 
-            results.Message = sendData;
+            results.Message = reply;
 
-            return sendData;
+            return reply;
         }
 
         public void CloseClients()

@@ -122,8 +122,8 @@ namespace SolnorenAutoUpdater
 
             try
             {
-                int processed = GetProcess();
-                if (processed > 0)
+                int processId = GetProcess();
+                if (processId > 0)
                 {
                     DialogResult dr = MessageBox.Show("현재 실행중인 사건기록관리 프로그램이 있습니다.\r" + "\r" +
                         "\"확인\" 실행중인 프로그램을 종료 후 업데이트 진행합니다.\r" +
@@ -131,7 +131,7 @@ namespace SolnorenAutoUpdater
 
                     if (DialogResult.OK == dr)
                     {
-                        Process process = Process.GetProcessById(processed);
+                        Process process = Process.GetProcessById(processId);
 
                         process.CloseMainWindow();
 
@@ -169,10 +169,10 @@ namespace SolnorenAutoUpdater
         /// <returns></returns>
         private int GetProcess()
         {
-            int processed = 0; // 기록관리프로그램 프로세스 id
+            int processId = 0; // 기록관리프로그램 프로세스 id
             try
             {
-                processed = Process.GetProcessesByName("SolnorenExternalCaseRcrdMgmnt")[0].Id;
+                processId = Process.GetProcessesByName("SolnorenExternalCaseRcrdMgmnt")[0].Id;
             }
             catch (InvalidOperationException ioe)
             {
@@ -182,7 +182,7 @@ namespace SolnorenAutoUpdater
             {
                 SCLog.Error("프로세스 가져오기 exception : {0}", e.Message);
             }
-            return processed;
+            return processId;
         }
 
         /// <summary>
@@ -576,7 +576,7 @@ namespace SolnorenAutoUpdater
                                     downlaodedSize += bytesRead;
                                     targetStream.Write(buffer, 0, bytesRead);
 
-                                    int per = fileSize > 0 ? (int)((downlaodedSize * 100L) / (long)fileSize) : 0;
+                                    int per = fileSize > 0 ? (int)((downlaodedSize * 100L) / fileSize) : 0;
                                     if (per > beforePer)
                                     {
                                         pbcTotal.Position = pbcTotal.Position + (per - beforePer);

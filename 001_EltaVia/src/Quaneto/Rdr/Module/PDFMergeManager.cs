@@ -435,9 +435,9 @@ namespace EltaVia.Quaneto.Rdr.Module
                     cnt++; // 문서 진행 체크 인덱스
 
                     // 문서 다운로드 처리 진행 후 퍼센트 처리 (총 퍼센트 처리에서 25 사용함)
-                    if (Convert.ToInt32(25 / mergeList.Count) > 0)
+                    if (25 / mergeList.Count > 0)
                     {
-                        UpdateDownloadPercent(Convert.ToInt32(25 / mergeList.Count));
+                        UpdateDownloadPercent(25 / mergeList.Count);
                     }
                     else
                     {

@@ -711,11 +711,11 @@ namespace EltaVia.Quaneto.Rdr.Module
                             ImageData.Add("height", "0");
                             ImageData.Add("rotate", "0");              // ccw 45(-45), 90(-90), 135(-135), 180(180) horizon 0
                             ImageData.Add("scale", "100.0");
-                            List<object> aa = new List<object>();
-                            aa.Add(ImageData);
+                            List<object> imageWatermarkList = new List<object>();
+                            imageWatermarkList.Add(ImageData);
 
                             Dictionary<string, object> ImageExtraJobsConfig = new Dictionary<string, object>();
-                            ImageExtraJobsConfig.Add("imageWatermarkList", aa);
+                            ImageExtraJobsConfig.Add("imageWatermarkList", imageWatermarkList);
 
                             Dictionary<string, object> para = new Dictionary<string, object>();
                             para.Add("extraJobsConfig", ImageExtraJobsConfig);
@@ -766,13 +766,13 @@ namespace EltaVia.Quaneto.Rdr.Module
                         // Progress is split evenly across all marks with integer division: 25/3 is
                         // 8, and 25/30 is 0, which is bumped to 1. A zero Count cannot reach this
                         // point, since the caller requires at least one mark.
-                        if (Convert.ToInt32(25 / CurrentWatermarkList.Count) <= 0)
+                        if (25 / CurrentWatermarkList.Count <= 0)
                         {
                             UpdateDownloadPercent(1);
                         }
                         else
                         {
-                            UpdateDownloadPercent(Convert.ToInt32(25 / CurrentWatermarkList.Count));
+                            UpdateDownloadPercent(25 / CurrentWatermarkList.Count);
                         }
                     }
                     catch (NullReferenceException nex)
@@ -978,13 +978,13 @@ namespace EltaVia.Quaneto.Rdr.Module
                 }
 
                 //문서번호 진행율 개수대로 빼줌
-                if (Convert.ToInt32(25 / CurrentWatermarkList.Count) <= 0)
+                if (25 / CurrentWatermarkList.Count <= 0)
                 {
                     UpdateDownloadPercent(1);
                 }
                 else
                 {
-                    UpdateDownloadPercent(Convert.ToInt32(25 / CurrentWatermarkList.Count));
+                    UpdateDownloadPercent(25 / CurrentWatermarkList.Count);
                 }
 
             }

@@ -78,7 +78,7 @@ namespace EltaVia.Quaneto.Rdr.Module
         /// </summary>
         public bool CompressSDV(string file, string recordid = null, string filename = null)
         {
-            bool IsUnUsuallyFinish = true; //정상 종료 여부
+            bool IsNormalFinish = true; //정상 종료 여부
 
             if (!File.Exists(file))
             {
@@ -120,7 +120,7 @@ namespace EltaVia.Quaneto.Rdr.Module
                     {
                         if (IsStopCompression)
                         {
-                            IsUnUsuallyFinish = false;
+                            IsNormalFinish = false;
                             break;
                         }
 
@@ -152,10 +152,10 @@ namespace EltaVia.Quaneto.Rdr.Module
             catch (ZipException zexcept)
             {
                 SCLog.Error(zexcept.Message);
-                IsUnUsuallyFinish = false;
+                IsNormalFinish = false;
             }
 
-            return IsUnUsuallyFinish;
+            return IsNormalFinish;
         }
 
         /// <summary>
