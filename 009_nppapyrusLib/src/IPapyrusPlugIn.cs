@@ -977,22 +977,16 @@ namespace nppapyrusLib
         [DispId(130)]
         int deleteAnnotation_1([In()] [MarshalAs(UnmanagedType.BStr)] string p_annotName);
         
-        /// <summary>
-        /// 2026-01-09 LibPAPRYUS-3301
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(131)]
         int addLetterWatermark([In()] [MarshalAs(UnmanagedType.BStr)] string p_text, [In()] bool p_bold, [In()] bool p_italic, [In()] double p_size, [In()] double p_x, [In()] double p_y, [In()] double p_spacing, [In()] double p_rotate, [In()] int p_r, [In()] int p_g, [In()] int p_b, [In()] double p_thickness, [In()] bool p_fill, [In()] double p_opacity, [In()] int p_startPage, [In()] int p_endPage, [In()] int p_alignment, [In()] bool p_allowView, [In()] bool p_allowPrint, [In()] bool p_hasBorder);
         
-        /// <summary>
-        /// LibPAPRYUS-3301
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(132)]
         int addLetterWatermarkPerPageRange([In()] [MarshalAs(UnmanagedType.BStr)] string p_text, [In()] bool p_bold, [In()] bool p_italic, [In()] double p_size, [In()] double p_x, [In()] double p_y, [In()] double p_spacing, [In()] double p_rotate, [In()] int p_r, [In()] int p_g, [In()] int p_b, [In()] double p_thickness, [In()] bool p_fill, [In()] double p_opacity, [In()] int p_alignment, [In()] bool p_allowView, [In()] bool p_allowPrint, [In()] [MarshalAs(UnmanagedType.BStr)] string p_pageList);
         
         /// <summary>
-        /// 2026-02-12 LibPAPRYUS-3527 annotation count
+        /// 2026-02-12 annotation count
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(133)]
@@ -1012,22 +1006,18 @@ namespace nppapyrusLib
         [DispId(135)]
         void highlightExistingFields([In()] bool p_show);
         
-        /// <summary>
-        /// 2026-02-12 LibPAPRYUS-3527
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(136)]
         int setToolModeInit([In()] int p_mode, [In()] int p_r, [In()] int p_g, [In()] int p_b, [In()] double p_opacity, [In()] double p_lineThickness);
         
         /// <summary>
-        /// 2026-02-12 LibPAPRYUS-3527 setUniversalSetting
+        /// 2026-02-12 setUniversalSetting
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(137)]
         void setProperty([In()] [MarshalAs(UnmanagedType.BStr)] string p_key, [In()] [MarshalAs(UnmanagedType.BStr)] string p_value);
         
         /// <summary>
-        /// 2026-02-12 LibPAPRYUS-3527 
         /// p_lock : true lock, false unlock, annots: 2127, -1 {all}
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -1087,14 +1077,14 @@ namespace nppapyrusLib
         bool executeSignature([In()] [MarshalAs(UnmanagedType.BStr)] string p_signedFile);
         
         /// <summary>
-        /// // LibPAPRYUS-3575 2026-03-19 : set readability gamma ratio
+        /// 2026-03-19 : set readability gamma ratio
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(145)]
         void setReadabilityGammaRatio([In()] int p_ratio);
         
         /// <summary>
-        /// LibPAPRYUS-3571 2026-03-19 : document property
+        /// 2026-03-19 : document property
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(146)]
@@ -1108,7 +1098,7 @@ namespace nppapyrusLib
         int applyRedactions();
         
         /// <summary>
-        /// //LibPAPRYUS-3598 2026-03-19 : widgetCenterOn
+        /// 2026-03-19 : widgetCenterOn
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(148)]
@@ -1129,14 +1119,14 @@ namespace nppapyrusLib
         void showExplicitly();
         
         /// <summary>
-        /// // LibPAPRYUS-3719 2026-03-19 : annotation deleted
+        /// 2026-03-19 : annotation deleted
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(151)]
         void emitAnnotDeletedSignal();
         
         /// <summary>
-        /// // LibPAPRYUS-3719 2026-03-19 : stamp inserted
+        /// 2026-03-19 : stamp inserted
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(152)]
@@ -1242,14 +1232,14 @@ namespace nppapyrusLib
         void cropSetting();
         
         /// <summary>
-        /// // LibPAPRYUS-3712 2026-03-19 : highlight specific text
+        /// 2026-03-19 : highlight specific text
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(164)]
         bool highlightText([In()] int p_pageNum, [In()] [MarshalAs(UnmanagedType.BStr)] string p_text);
         
         /// <summary>
-        /// // LibPAPRYUS-3712 2026-03-19 : count word in each page
+        /// 2026-03-19 : count word in each page
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(165)]
@@ -1478,157 +1468,124 @@ namespace nppapyrusLib
         [DispId(197)]
         int unit();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(198)]
         void enableFullScreenView([In()] bool p_fullScreen);
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(199)]
         void exitFullScreenMode();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(200)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string fullText();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(201)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string getTextForPage([In()] int p_pageIndex, [In()] bool p_align, [In()] bool p_includeNote);
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(202)]
         void enableAccessibilitySupport();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(203)]
         void setDefaultSaveAsFileNameForDap([In()] [MarshalAs(UnmanagedType.BStr)] string p_fileName);
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 readThisPage
+        /// 2026-02-26 readThisPage
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(204)]
         void readThisPage();
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 readTextAt(pageIndex, continued?)
+        /// 2026-02-26 readTextAt(pageIndex, continued?)
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(205)]
         void readTextAt([In()] int p_pageIndex, [In()] bool p_continuous);
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 readToTheEnd
+        /// 2026-02-26 readToTheEnd
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(206)]
         void readToTheEnd();
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 speechPause
+        /// 2026-02-26 speechPause
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(207)]
         void speechPause();
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 speechResume
+        /// 2026-02-26 speechResume
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(208)]
         void speechResume();
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 speechStop
+        /// 2026-02-26 speechStop
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(209)]
         void speechStop();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(210)]
         void showAllAnnots();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(211)]
         void hideAllAnnots();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(212)]
         void enableToolbarFocus([In()] bool p_enable);
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(214)]
         void toggleFindToolBar();
         
-        /// <summary>
-        /// newly added LibrPAPRYUS-3964
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(215)]
         void emitOnClickLinkIcon([In()] [MarshalAs(UnmanagedType.BStr)] string p_name, [In()] [MarshalAs(UnmanagedType.BStr)] string p_url, [In()] [MarshalAs(UnmanagedType.BStr)] string p_page);
         
         /// <summary>
-        /// 2026-02-26 LibPAPRYUS-3741 LibPAPRYUS-3964 setTtsMode
+        /// 2026-02-26 setTtsMode
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(216)]
         void setTtsMode([In()] bool p_flag);
         
         /// <summary>
-        /// LibPAPRYUS-3965 removeImage by path or widths
+        /// removeImage by path or widths
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(217)]
         void removeImageOnPDF([In()] [MarshalAs(UnmanagedType.BStr)] string p_path);
         
         /// <summary>
-        /// LibPAPRYUS-3965 save xobject images in folder
+        /// save xobject images in folder
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(218)]
         void saveXObjectImagesInFolder([In()] [MarshalAs(UnmanagedType.BStr)] string p_folder);
         
         /// <summary>
-        /// LibPAPRYUS-3965 save xobject image by index
+        /// save xobject image by index
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(219)]
         void saveXObjectImage([In()] [MarshalAs(UnmanagedType.BStr)] string p_pdfPath, [In()] [MarshalAs(UnmanagedType.BStr)] string p_imagePath);
         
         /// <summary>
-        /// 2026-03-24 LibPAPRYUS-3741 erase target by criteria
+        /// 2026-03-24 erase target by criteria
         /// p_criteriaStr 마킹목록 p_targetStr 지우개
         /// 유형( text 0 highlight 1 image 2) 일련번호(1,2,3 or 1-3)   046v80(유형,일련번호,페이지)
         /// </summary>
@@ -1637,7 +1594,7 @@ namespace nppapyrusLib
         void eraseTargetByCriteria([In()] [MarshalAs(UnmanagedType.BStr)] string p_criteriaStr, [In()] [MarshalAs(UnmanagedType.BStr)] string p_targetStr);
         
         /// <summary>
-        /// 2026-03-24 LibPAPRYUS-3741 erase target by criteria
+        /// 2026-03-24 erase target by criteria
         /// p_criteriaStr 마킹목록 p_targetStr 지우개
         /// 유형( text 0 highlight 1 image 2) 일련번호(1,2,3 or 1-3)   046v80(유형,일련번호,페이지)
         /// 누적 카운트 사용 여부 (false:0개씩 카운팅, true:0,1,2개씩 카운팅)
@@ -1646,9 +1603,6 @@ namespace nppapyrusLib
         [DispId(228)]
         void eraseTargetByCriteria_1([In()] [MarshalAs(UnmanagedType.BStr)] string p_criteriaStr, [In()] [MarshalAs(UnmanagedType.BStr)] string p_targetStr, [In()] bool p_isCumulativeCount);
         
-        /// <summary>
-        /// 2026-03-27 LibPAPRYUS-3741
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(229)]
         void paintCriteria();
@@ -1709,16 +1663,10 @@ namespace nppapyrusLib
         [DispId(241)]
         bool centeraConnectionCheck([In()] [MarshalAs(UnmanagedType.BStr)] string p_centeraIP, [In()] [MarshalAs(UnmanagedType.BStr)] string p_clipID);
         
-        /// <summary>
-        /// #714
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(242)]
         void addCustomAction([In()] [MarshalAs(UnmanagedType.BStr)] string p_text, [In()] [MarshalAs(UnmanagedType.BStr)] string p_eventName);
         
-        /// <summary>
-        /// #714
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(243)]
         void emitCustomAction();
@@ -1752,16 +1700,10 @@ namespace nppapyrusLib
         [DispId(246)]
         void loadFromJetStream([In()] [MarshalAs(UnmanagedType.BStr)] string p_address, [In()] int p_port, [In()] [MarshalAs(UnmanagedType.BStr)] string p_fileName, [In()] [MarshalAs(UnmanagedType.BStr)] string p_password);
         
-        /// <summary>
-        /// #714
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(247)]
         void loadFileOnly([In()] [MarshalAs(UnmanagedType.BStr)] string p_fileName);
         
-        /// <summary>
-        /// #714
-        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(248)]
         void openFile_1([In()] [MarshalAs(UnmanagedType.BStr)] string p_fileName);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Program.Tests.Annotation
 {
-    /// <summary>The approval workflow, document state and settings, and the record lists (jobs 8 to 10), against the stand-in server.</summary>
+    /// <summary>The approval workflow, document state and settings, and the record lists, against the stand-in server.</summary>
     [Collection("TorriNex")]
     public class RecordListTests
     {
