@@ -20,7 +20,7 @@ using Xunit;
 namespace Program.Tests.EltaVia
 {
     /// <summary>
-    /// The record download pipeline (001). Its temp folders sit at the drive root (ScTempCrm), shared by every run, so
+    /// The record download pipeline (EltaVia). Its temp folders sit at the drive root (ScTempCrm), shared by every run, so
     /// these tests run one at a time.
     /// </summary>
     [Collection("ScTempCrm")]

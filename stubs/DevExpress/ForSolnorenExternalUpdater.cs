@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms types that the updater (010) uses: each one built on the
+// Stand-in for the DevExpress WinForms types that the updater (SolnorenExternalUpdater) uses: each one built on the
 // nearest WinForms control, with only the members that the suite calls.
 using System;
 using System.ComponentModel;

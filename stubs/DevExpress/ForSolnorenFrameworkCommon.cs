@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms types that the framework common part (005) uses: each one
+// Stand-in for the DevExpress WinForms types that the framework common part (Solnoren.Framework.Common) uses: each one
 // built on the nearest WinForms class, with only the members that the suite calls.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms types that the case-record manager (003) uses: each one
+// Stand-in for the DevExpress WinForms types that the case-record manager (SolnorenCaseRcrdMgmnt) uses: each one
 // built on the nearest WinForms control, with only the members that the suite calls.
 using System;
 using System.Collections;

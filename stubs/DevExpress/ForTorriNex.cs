@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress WinForms types that TorriNex (008) uses: each one built on the
+// Stand-in for the DevExpress WinForms types that TorriNex uses: each one built on the
 // nearest WinForms control, with only the members that the suite calls.
 using System;
 using System.Drawing;
