@@ -658,11 +658,11 @@ namespace EltaVia
                         string outName = mergedName;
 
                         //병합
-                        if (PdfMerge(files, outName, path))
+                        if (PdfMerge(files, ref outName, path))
                         {
                             //md파일 명을 로컬에 저장할 파일명으로 변경.
-                            string outPath = path + "\\" + outName + ".pdf";
-                            string downPath = _FileListData.OutputResultPath + "\\" + outName + ".pdf";
+                            string outPath = path + "\\" + outName;
+                            string downPath = _FileListData.OutputResultPath + "\\" + outName;
 
                             //북마크
                             if (PdfBookmark(pageInfo, outPath))
@@ -813,10 +813,11 @@ namespace EltaVia
                     files = files.Substring(1, files.Length - 2);
 
                     //병합
-                    if (PdfMerge(files, mergedName, mergePath))
+                    string outName = mergedName;
+                    if (PdfMerge(files, ref outName, mergePath))
                     {
                         //md파일 명을 로컬에 저장할 파일명으로 변경.
-                        string outPath = mergePath + "\\" + mergedName + ".pdf";
+                        string outPath = mergePath + "\\" + outName;
                         string downPath = _FileListData.OutputResultPath + "\\" + mergedName + ".pdf";
 
                         //북마크
@@ -898,7 +899,7 @@ namespace EltaVia
         /// <summary>
         /// PDF 병합하기
         /// </summary>
-        private bool PdfMerge(string list, string destName, string path)
+        private bool PdfMerge(string list, ref string destName, string path)
         {
             bool ret = false;
 
@@ -908,8 +909,8 @@ namespace EltaVia
                 Solnoren.Framework.Common.Util.SolnorenUtil.PdfcmdCheck(ref pdfcmd);
 
                 // Characters Windows does not allow in file names become '-', and spaces and tabs
-                // are removed. The caller still builds outPath from the name before this cleanup,
-                // so the two only match when the name contains none of these characters.
+                // are removed. destName comes back as the file written, so the caller's later
+                // steps find it.
                 destName = destName.Replace(@"\", "-");
                 destName = destName.Replace("/", "-");
                 destName = destName.Replace(":", "-");

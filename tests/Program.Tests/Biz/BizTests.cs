@@ -218,7 +218,11 @@ namespace Program.Tests.Biz
 
                 string folder = TestDirs.NewTemp();
                 File.WriteAllText(Path.Combine(folder, "L1.xml"), FileListXml);
-                AssertFileList(await new SolnorenDownloaderBiz().GetFileListAsync(url, true, folder));
+                FileListDataT local = await new SolnorenDownloaderBiz().GetFileListAsync(url, true, folder);
+                AssertFileList(local);
+                // A stage still running gives the document the overall state 2, not a failure.
+                local.SetMergeState("R1", "R1_소장_001", FileListDataT.PROCESSSTATE.RUNNING);
+                Assert.Equal(2, local.GetDownloadPrcoessState("R1", "R1_소장_001"));
                 Assert.Null(await new SolnorenDownloaderBiz().GetFileListAsync(server.Url + "/x?fileId=none", true, folder));
                 File.WriteAllText(Path.Combine(folder, "bad.xml"), "<Main><CaseInfo></Main>");
                 Assert.Null(await new SolnorenDownloaderBiz().GetFileListAsync(server.Url + "/x?fileId=bad", true, folder));

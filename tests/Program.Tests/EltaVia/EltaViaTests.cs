@@ -91,10 +91,10 @@ namespace Program.Tests.EltaVia
         {
             // Two merged records: "Other" has nothing selected and comes first; "Main" gets document 001 replaced and 003 added.
             File.WriteAllBytes(Path.Combine(outDir, "M_Other.pdf"), Pdf("B"));
-            File.WriteAllBytes(Path.Combine(outDir, "M_Main.pdf"), Pdf("old-1", "old-2", "B"));
+            File.WriteAllBytes(Path.Combine(outDir, "M Main.pdf"), Pdf("old-1", "old-2", "B"));
             var manager = NewManager();
             manager.MergeInfoList.Add(Info("M_Other.pdf", Doc("답변서_002", "002", "1-1", false)));
-            manager.MergeInfoList.Add(Info("M_Main.pdf", Doc("소장_001", "001", "1-2", true), Doc("답변서_002", "002", "3-3", false)));
+            manager.MergeInfoList.Add(Info("M Main.pdf", Doc("소장_001", "001", "1-2", true), Doc("답변서_002", "002", "3-3", false)));
             Directory.CreateDirectory(manager.m_FileListData.GetTempPath_MergeInfo());
             Assert.True(manager.ParsingFileListXML(FileListXml(server.Url)));
             var states = new List<string>();
@@ -105,8 +105,8 @@ namespace Program.Tests.EltaVia
             manager.RecordDownloadedFinishedEvent += () => done = true;
 
             manager.RecordDownloadStatus = SolnorenDownloadManager.RECORDDOWNLOADSTATUS.BeforeDownload;
-            manager.StartDownloadProcess(new List<string> { "M_Other", "M_Main" },
-                new List<string> { "R1^소장_001^0^M_Main" + Line + "001^1-2^False", "R1^준비서면_003^2^M_Main" + Line + "003^^True" });
+            manager.StartDownloadProcess(new List<string> { "M_Other", "M Main" },
+                new List<string> { "R1^소장_001^0^M Main" + Line + "001^1-2^False", "R1^준비서면_003^2^M Main" + Line + "003^^True" });
             manager.FldList[0].OutputResultPath = outDir;
             manager.FldList[0].PDFPassword = "1234";
             for (int i = 0; i < 100 && !done; i++) manager.UpdateProcess();
@@ -114,7 +114,7 @@ namespace Program.Tests.EltaVia
             Assert.True(done);
             Assert.Equal(new[] { "대기중", "다운로드", "PDF 병합", "워터마킹", "PDF암호화" }, states.Distinct());
             Assert.Equal(new[] { "0소장_001True", "2준비서면_003True" }, finished);
-            string merged = Path.Combine(outDir, "M_Main.pdf");
+            string merged = Path.Combine(outDir, "M Main.pdf");
             Assert.Throws<iTextSharp.text.pdf.BadPasswordException>(() => new PdfReader(merged));
             using (var reader = new PdfReader(merged, System.Text.Encoding.ASCII.GetBytes("1234")))
             {
@@ -134,14 +134,15 @@ namespace Program.Tests.EltaVia
             var manager = NewManager();
             manager.DownloadFilelist(server.Url + "/filelist.xml?csNo=1");
             manager.FldList[0].OutputResultPath = outDir;
-            manager.StartDownloadProcess(new List<string> { "M_First" },
-                new List<string> { "R1^소장_001^0^M_First" + Line + "001^^False", "R1^답변서_002^1^M_First" + Line + "002^^False" });
+            // The record is written under its name without the space.
+            manager.StartDownloadProcess(new List<string> { "M First" },
+                new List<string> { "R1^소장_001^0^M First" + Line + "001^^False", "R1^답변서_002^1^M First" + Line + "002^^False" });
             for (int i = 0; i < 100 && !manager.m_IsDownloadCompleted; i++) manager.UpdateProcess();
 
             Assert.All(manager.FldList[0].RecordDataList[0].DocList.Take(2), d => Assert.Equal(100, d.DownloadPercent));
             Assert.True(manager.PdfMerge());
 
-            using (var reader = new PdfReader(Path.Combine(outDir, "M_First.pdf")))
+            using (var reader = new PdfReader(Path.Combine(outDir, "MFirst.pdf")))
             {
                 Assert.Equal(4, reader.NumberOfPages);
                 Assert.Equal(new[] { "소장_001@1 Fit", "답변서_002@4 Fit" }, Bookmarks(reader));
@@ -149,7 +150,7 @@ namespace Program.Tests.EltaVia
                 Assert.Equal("2022001", (string)info["CaseNumber"]);
                 Assert.Equal(new[] { "1-3", "4-4" }, info["DocList"].Select(d => (string)d["PageRange"]));
             }
-            Assert.True(File.Exists(Path.Combine(manager.m_FileListData.GetTempPath_MergeInfo(), "M_First.json")));
+            Assert.True(File.Exists(Path.Combine(manager.m_FileListData.GetTempPath_MergeInfo(), "MFirst.json")));
         }
 
         [Fact]
@@ -180,6 +181,9 @@ namespace Program.Tests.EltaVia
             list.RecordDataList[0].FileList.AddRange(new[] { new FileData { FileID = "F2" }, new FileData { FileID = "F3" } });
             Assert.False(new PDFMergeManager(list, new AxPapyrusPlugIn()).MergePDFFile("R1", "소장_001"));
             Assert.True(File.Exists(whole) && File.Exists(part));
+            // A stage still running gives the document the overall state 2, not a failure.
+            doc.IsMergeState = FileListData.PROCESSSTATE.RUNNING;
+            Assert.Equal(2, list.GetDownloadPrcoessState("R1", "소장_001"));
         }
 
         [Fact]

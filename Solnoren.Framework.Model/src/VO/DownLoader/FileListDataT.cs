@@ -24,7 +24,7 @@ namespace Solnoren.Framework.Model.VO.DownLoader
 
         /// <summary>
         /// Per-document stage state. The Get*State methods map it to ints: NONE 0, SUCCESS 1, FAIL
-        /// -1, and for watermark only RUNNING 2.
+        /// -1 and RUNNING 2.
         /// </summary>
         public enum PROCESSSTATE
         {
@@ -328,8 +328,8 @@ namespace Solnoren.Framework.Model.VO.DownLoader
         }
 
         /// <summary>
-        /// Returns -1 when the record or document isn't found, which is the same value as FAIL. A
-        /// RUNNING state also returns -1 because it has no branch.
+        /// Returns -1 when the record or document isn't found, which is the same value as FAIL.
+        /// RUNNING gives 2.
         /// </summary>
         public int GetDownloadState(string recordID, string name)
         {
@@ -355,6 +355,10 @@ namespace Solnoren.Framework.Model.VO.DownLoader
                                 else if (doc.DownloadState == PROCESSSTATE.FAIL)
                                 {
                                     nState = -1;
+                                }
+                                else if (doc.DownloadState == PROCESSSTATE.RUNNING)
+                                {
+                                    nState = 2;
                                 }
 
                                 return nState;
@@ -418,6 +422,10 @@ namespace Solnoren.Framework.Model.VO.DownLoader
                                 else if (doc.IsMergeState == PROCESSSTATE.FAIL)
                                 {
                                     nState = -1;
+                                }
+                                else if (doc.IsMergeState == PROCESSSTATE.RUNNING)
+                                {
+                                    nState = 2;
                                 }
 
                                 return nState;
@@ -563,9 +571,6 @@ namespace Solnoren.Framework.Model.VO.DownLoader
         }
 
 
-        /// <summary>
-        /// RUNNING has no branch here, so it reads as -1, the same as a failure.
-        /// </summary>
         public int GetPDFEncryptState(string recordID, string name)
         {
             int nState = -1;
@@ -590,6 +595,10 @@ namespace Solnoren.Framework.Model.VO.DownLoader
                                 else if (doc.IsPDFEncryptState == PROCESSSTATE.FAIL)
                                 {
                                     nState = -1;
+                                }
+                                else if (doc.IsPDFEncryptState == PROCESSSTATE.RUNNING)
+                                {
+                                    nState = 2;
                                 }
 
                                 return nState;

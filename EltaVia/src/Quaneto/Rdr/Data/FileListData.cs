@@ -325,8 +325,7 @@ namespace EltaVia.Quaneto.Rdr.Data
         }
 
         /// <summary>
-        /// Returns 0 for NONE, 1 for SUCCESS and -1 for FAIL or an unknown document; RUNNING also
-        /// falls to -1.
+        /// Returns 0 for NONE, 1 for SUCCESS, 2 for RUNNING and -1 for FAIL or an unknown document.
         /// </summary>
         public int GetDownloadState(string recordID, string name)
         {
@@ -346,6 +345,8 @@ namespace EltaVia.Quaneto.Rdr.Data
                                 result = 1;
                             else if (docData.DownloadState == PROCESSSTATE.FAIL)
                                 result = -1;
+                            else if (docData.DownloadState == PROCESSSTATE.RUNNING)
+                                result = 2;
                             break;
                         }
                     }
@@ -393,6 +394,8 @@ namespace EltaVia.Quaneto.Rdr.Data
                                 result = 1;
                             else if (docData.IsMergeState == PROCESSSTATE.FAIL)
                                 result = -1;
+                            else if (docData.IsMergeState == PROCESSSTATE.RUNNING)
+                                result = 2;
                             break;
                         }
                     }
@@ -423,9 +426,6 @@ namespace EltaVia.Quaneto.Rdr.Data
             }
         }
 
-        /// <summary>
-        /// Only the watermark getter maps RUNNING to 2; the other stage getters return -1 for it.
-        /// </summary>
         public int GetWatermarkState(string recordID, string name)
         {
             int result = -1;
@@ -492,6 +492,8 @@ namespace EltaVia.Quaneto.Rdr.Data
                                 result = 1;
                             else if (docData.IsPDFEncryptState == PROCESSSTATE.FAIL)
                                 result = -1;
+                            else if (docData.IsPDFEncryptState == PROCESSSTATE.RUNNING)
+                                result = 2;
                             break;
                         }
                     }
