@@ -89,9 +89,10 @@ namespace TorriNex.Component
         {
             try
             {   
-                // Only exact yyyyMMdd keys match here, so the "9999"+MMdd yearly entries are never
-                // seen and Sundays are not checked. IsHldy covers both.
-                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(date)).FirstOrDefault() != null)
+                // The exact yyyyMMdd key or the yearly "9999"+MMdd one matches. Sundays are not
+                // checked; IsHldy covers them.
+                string yearlyHldyYmd = "9999" + date.Substring(4, 2) + date.Substring(6, 2);
+                if (LoadSCDateData.Where(x => x.HldyYmd.Equals(date) || x.HldyYmd.Equals(yearlyHldyYmd)).FirstOrDefault() != null)
                 {
                     return true;
                 }

@@ -489,11 +489,12 @@ namespace TorriNex.Http
 
             if (!string.IsNullOrEmpty(contentDisposition))
             {
-                // Adds 9, the length of "filename=", so startIndex points just past the '='.
+                // Adds 9, the length of "filename=", so startIndex points just past the '='; it is
+                // 8 when the header has no filename.
                 int startIndex = contentDisposition.IndexOf("filename=") + 9;
                 int lastIndex = contentDisposition.Length - 1;
 
-                if (startIndex > -1 && lastIndex > startIndex)
+                if (startIndex > 8 && lastIndex > startIndex)
                 {
                     // The name runs to the end of the header; quotes around it are dropped.
                     fileName = contentDisposition.Substring(startIndex).Trim('"');

@@ -122,6 +122,8 @@ namespace Program.Tests.TorriNex
 
                 Assert.True(SCDate.LoadCortHolidayLst("000100"));
                 Assert.Equal((true, true, false, true), (SCDate.IsHldy("20240301"), SCDate.IsHldy("20240505"), SCDate.IsHldy("20240507"), SCDate.IsHldyWSat("20240504")));
+                // A court holiday is one of the calendar, yearly or not; a Sunday is none.
+                Assert.Equal((true, true, false), (SCDate.IsCortHoliday("20240301"), SCDate.IsCortHoliday("20240506"), SCDate.IsCortHoliday("20240505")));
                 Assert.Equal("20240507", SCDate.GetNxtYmdSkipLastHldy("20240503", 2));
                 Assert.Equal("20240504", SCDate.GetPrevYmdSkipLastHldy("20240507", 1));
                 Assert.Equal(("20240613", "20240503", 4), (SCDate.GetNxtYmd("20240531", 13), SCDate.GetPrevYmd("20240507", 4), SCDate.GetDaysBetween("20240503", "20240507")));

@@ -137,11 +137,15 @@ namespace Program.Tests.TorriNex
                 string dir = TestDirs.NewTemp();
                 Assert.True(SCHttp.DownloadFile(ServeOnce(200, "attachment; filename=plain.txt", "abc"), dir, "{}", true));
                 Assert.Equal(new[] { "plain.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName));
+                // Without a filename the file gets a new GUID name, not a piece of the header.
+                string other = TestDirs.NewTemp();
+                Assert.True(SCHttp.DownloadFile(ServeOnce(200, "attachment", "abc"), other, "{}", true));
+                Assert.True(Guid.TryParse(Path.GetFileName(Directory.GetFiles(other).Single()), out _));
             }
         }
 
-        /// <summary>Answers one request with the given status, Content-Disposition and body (for replies the stand-in server does not give).</summary>
-        internal static string ServeOnce(int status, string disposition, string body)
+        /// <summary>Answers one request with the given status, Content-Disposition and body (for replies the stand-in server does not give), after <paramref name="answering"/> returns.</summary>
+        internal static string ServeOnce(int status, string disposition, string body, Action answering = null)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -153,6 +157,7 @@ namespace Program.Tests.TorriNex
             listener.BeginGetContext(ar =>
             {
                 HttpListenerResponse response = listener.EndGetContext(ar).Response;
+                answering?.Invoke();
                 response.StatusCode = status;
                 if (disposition != null) response.AddHeader("Content-Disposition", disposition);
                 byte[] bytes = Encoding.UTF8.GetBytes(body);
