@@ -30,12 +30,6 @@ namespace Solnoren.Framework.Common.Util
     /// </summary>
     public class SolnorenHttp
     {
-        /// <summary>
-        /// This one event is shared by every DownloadFileAsync call. Each call resets it, and it is
-        /// set at the end of GetResponseCallback.
-        /// </summary>
-        private static ManualResetEvent allDone = new ManualResetEvent(false);
-
         private static readonly Newtonsoft.Json.JsonSerializerSettings _jsonSettings = new Newtonsoft.Json.JsonSerializerSettings() { ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver() };
 
         /// <summary>
@@ -629,9 +623,10 @@ namespace Solnoren.Framework.Common.Util
 
                 WebReqParam reqParam = new WebReqParam(request, jsonParam, filename, client, completeEvent);
 
-                allDone.Reset();
                 request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), reqParam);
-                allDone.WaitOne();
+                reqParam.Done.WaitOne();
+                // A failure in either callback reaches the caller here, through the catches below.
+                if (reqParam.Error != null) throw reqParam.Error;
             }
             catch (WebException e)
             {
@@ -654,6 +649,17 @@ namespace Solnoren.Framework.Common.Util
             private string fileName;
             private AsyncCompletedEventHandler completeEvent;
             private SOLNORENDownload _client;
+            private ManualResetEvent done = new ManualResetEvent(false);
+
+            /// <summary>
+            /// Set when this download has ended, with or without an Error.
+            /// </summary>
+            public ManualResetEvent Done
+            {
+                get { return done; }
+            }
+
+            public Exception Error { get; set; }
 
             public HttpWebRequest WebRequest
             {
@@ -689,8 +695,8 @@ namespace Solnoren.Framework.Common.Util
         }
 
         /// <summary>
-        /// First async stage: writes the body, then starts the response stage. An exception here
-        /// never reaches allDone.Set(), so the waiting caller blocks forever.
+        /// First async stage: writes the body, then starts the response stage. A failure here ends
+        /// the download: the stream is closed and the waiting caller released with the error.
         /// </summary>
         private static void GetRequestStreamCallback(IAsyncResult asynchronousResult)
         {
@@ -700,11 +706,21 @@ namespace Solnoren.Framework.Common.Util
             byte[] byte1 = Encoding.UTF8.GetBytes(body);
             int len = byte1.Length;
 
-            Stream postStream = request.EndGetRequestStream(asynchronousResult);
-            postStream.Write(byte1, 0, len);
-            postStream.Close();
+            Stream postStream = null;
+            try
+            {
+                postStream = request.EndGetRequestStream(asynchronousResult);
+                postStream.Write(byte1, 0, len);
+                postStream.Close();
 
-            request.BeginGetResponse(new AsyncCallback(GetResponseCallback), reqParam);
+                request.BeginGetResponse(new AsyncCallback(GetResponseCallback), reqParam);
+            }
+            catch (Exception e)
+            {
+                postStream?.Close();
+                reqParam.Error = e;
+                reqParam.Done.Set();
+            }
         }
 
         /// <summary>
@@ -724,9 +740,7 @@ namespace Solnoren.Framework.Common.Util
 
                 using (var rs = response.GetResponseStream())
                 {
-                    // OpenWrite does not truncate, so a longer existing file keeps its old
-                    // trailing bytes.
-                    using (var ws = File.OpenWrite(fileName))
+                    using (var ws = File.Create(fileName))
                     {
                         var data = new byte[lenBuf];
                         int streamLen;
@@ -741,13 +755,13 @@ namespace Solnoren.Framework.Common.Util
             catch (WebException e)
             {
                 var r = (HttpWebResponse)e.Response;
-                // Exceptions raised here occur on a thread-pool callback, not in
-                // DownloadFileAsync, so its catch blocks never see them.
-                throw e;
+                // This runs on a thread-pool callback: the error is handed to DownloadFileAsync,
+                // which throws it to its caller.
+                reqParam.Error = e;
             }
             catch (Exception e)
             {
-                throw new Exception(e.ToString());
+                reqParam.Error = new Exception(e.ToString());
             }
             finally
             {
@@ -755,7 +769,7 @@ namespace Solnoren.Framework.Common.Util
                     response.Close();
 
                 // This always runs, so the caller is released on success and on failure alike.
-                allDone.Set();
+                reqParam.Done.Set();
             }
         }
 

@@ -17,7 +17,10 @@ namespace Solnoren.Framework.Common.Util
     /// </summary>
     public class WebFileDownload
     {
-        private static ManualResetEvent allDone = new ManualResetEvent(false);
+        /// <summary>
+        /// 해당 다운로드 요청의 완료 신호
+        /// </summary>
+        private ManualResetEvent downloadDone = new ManualResetEvent(false);
 
         /// <summary>
         /// 파일 다운로드 후 Call할 완료 이벤트
@@ -79,9 +82,8 @@ namespace Solnoren.Framework.Common.Util
                 , completeEvent
                 , progressEvent);
 
-            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
-            allDone.WaitOne();
+            webFileDownload.downloadDone.WaitOne();
         }
 
         /// <summary>
@@ -115,9 +117,8 @@ namespace Solnoren.Framework.Common.Util
             WebFileDownload webFileDownload = new WebFileDownload(request, byteBody, filePath
                 , client, completeEvent, progressEvent);
 
-            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
-            allDone.WaitOne();
+            webFileDownload.downloadDone.WaitOne();
         }
 
         /// <summary>
@@ -220,9 +221,8 @@ namespace Solnoren.Framework.Common.Util
                 , requestParams["fileNm"].ToString()
                 , client, completeEvent, progressEvent);
 
-            allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), webFileDownload);
-            allDone.WaitOne();
+            webFileDownload.downloadDone.WaitOne();
 
             SCLog.Info("##### WebFileDownload.DownloadFileExternalAsync() End #####");
         }
@@ -323,7 +323,7 @@ namespace Solnoren.Framework.Common.Util
                     string requestParam = Encoding.Default.GetString(param.BodyParam);
                     SCLog.Info("파일 비동기 다운로드 WebException 파라미터 : {0} {1}", requestParam, e.Message);
                 }
-                throw e;
+                WebFileDownloadExternal.NotifyRequestFailure(param, webFileDownload.downloadDone, e);
             }
             catch (Exception exp)
             {
@@ -333,7 +333,7 @@ namespace Solnoren.Framework.Common.Util
                     SCLog.Info("파일 비동기 다운로드 Exception 파라미터 : {0} {1}", requestParam, exp.Message);
                 }
 
-                throw exp;
+                WebFileDownloadExternal.NotifyRequestFailure(param, webFileDownload.downloadDone, exp);
             }
         }
         private static void GetResponseCallback(IAsyncResult asyncResult)
@@ -419,7 +419,7 @@ namespace Solnoren.Framework.Common.Util
                 {
                     webResponse.Close();
                 }
-                allDone.Set();
+                WebFileDownload.downloadDone.Set();
             }
         }
 

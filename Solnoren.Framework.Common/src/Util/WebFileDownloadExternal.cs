@@ -166,18 +166,17 @@ namespace Solnoren.Framework.Common.Util
             catch (WebException e)
             {
                 HttpWebResponse objResponse = (HttpWebResponse)e.Response;
-                NotifyRequestFailure(webFileDownload, e);
+                NotifyRequestFailure(webFileDownload.param, webFileDownload.downloadDone, e);
             }
             catch (Exception exp)
             {
-                NotifyRequestFailure(webFileDownload, exp);
+                NotifyRequestFailure(webFileDownload.param, webFileDownload.downloadDone, exp);
             }
         }
-        private static void NotifyRequestFailure(WebFileDownloadExternal webFileDownload, Exception exp)
+        internal static void NotifyRequestFailure(WebFileDownloadReqParam param, ManualResetEvent downloadDone, Exception exp)
         {
             try
             {
-                WebFileDownloadReqParam param = webFileDownload.param;
                 if (param != null && param.CompleteEvent != null)
                 {
                     param.CompleteEvent.Invoke(param.Client, new AsyncCompletedEventArgs(exp, false, param.FileName));
@@ -185,7 +184,7 @@ namespace Solnoren.Framework.Common.Util
             }
             finally
             {
-                webFileDownload.downloadDone.Set();
+                downloadDone.Set();
             }
         }
         private static void GetResponseCallback(IAsyncResult asyncResult)

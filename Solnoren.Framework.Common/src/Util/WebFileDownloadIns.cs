@@ -25,6 +25,10 @@ namespace Solnoren.Framework.Common.Util
         /// with a fresh unsignaled event.
         /// </summary>
         static ManualResetEvent allDone;
+        /// <summary>
+        /// 해당 다운로드 요청의 완료 신호
+        /// </summary>
+        private ManualResetEvent downloadDone = new ManualResetEvent(false);
         public AsyncCompletedEventHandler CompleteEvent;
         public WebFileDownloadInsReqParam param;
         private static WebFileDownloadIns _instance;
@@ -130,8 +134,8 @@ namespace Solnoren.Framework.Common.Util
             WebFileDownloadIns downloadIns = new WebFileDownloadIns(request, byteBody, filePath, client, completeEvent, progressEvent);
             allDone.Reset();
             request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), downloadIns);
-            // Blocks the caller on the shared static event until GetResponseCallback sets it.
-            allDone.WaitOne();
+            // Blocks the caller until GetResponseCallback ends this download.
+            downloadIns.downloadDone.WaitOne();
         }
 
         public void DownloadFileOtptSync(string url, Hashtable param, string filePath)
@@ -203,7 +207,7 @@ namespace Solnoren.Framework.Common.Util
             WebFileDownloadIns downloadIns = new WebFileDownloadIns(requestDown, byteArray, requestParams["fileNm"].ToString(), client, completeEvent, progressEvent);
             allDone.Reset();
             requestDown.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), downloadIns);
-            allDone.WaitOne();
+            downloadIns.downloadDone.WaitOne();
         }
 
         /// <summary>
@@ -292,9 +296,7 @@ namespace Solnoren.Framework.Common.Util
                     SCLog.Info("파일 비동기 다운로드 WebException 파라미터 : {0} {1}", str, webExcp.Message);
 
                 }
-                // An exception rethrown here escapes on a pool thread, and CompleteEvent is never
-                // raised for this stage.
-                throw webExcp;
+                NotifyRequestFailure(downloadIns, webExcp);
             }
             catch (Exception ex)
             {
@@ -304,8 +306,23 @@ namespace Solnoren.Framework.Common.Util
                     SCLog.Info("파일 비동기 다운로드 Exception 파라미터 : {0} {1}", str, ex.Message);
                 }
 
-                throw ex;
+                NotifyRequestFailure(downloadIns, ex);
             }
+        }
+
+        /// <summary>
+        /// Ends a download whose request could not be sent: CompleteEvent gets the error and the
+        /// waiting caller is released.
+        /// </summary>
+        private void NotifyRequestFailure(WebFileDownloadIns downloadIns, Exception exp)
+        {
+            WebFileDownloadInsReqParam param = downloadIns.param;
+            if (param != null && param.CompleteEvent != null)
+            {
+                param.CompleteEvent(param.Client, new AsyncCompletedEventArgs(exp, false, param.FileName));
+            }
+            downloadIns.downloadDone.Set();
+            allDone.Set();
         }
 
         /// <summary>
@@ -398,6 +415,7 @@ namespace Solnoren.Framework.Common.Util
                 {
                     httpWebResponse.Close();
                 }
+                handler.downloadDone.Set();
                 allDone.Set();
             }
         }

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Text;
+using TorriNex.Component;
 
 namespace Solnoren.Framework.Common.Util {
     public class su {
@@ -38,9 +39,9 @@ namespace Solnoren.Framework.Common.Util {
 
             System.Net.WebClient client = new System.Net.WebClient();
             client.Proxy = null;
-
-            // The URL is relative, so it resolves only against a BaseAddress. No BaseAddress is
-            // set on this client. Network errors from DownloadString propagate to the caller.
+            // The path is relative to the application server, like every other server path here.
+            // Network errors from DownloadString propagate to the caller.
+            client.BaseAddress = SCGlbl.GetServerUrl();
             string str_result = client.DownloadString(sb.ToString());
 
             if (su.IsEmpty(str_result)) return null;

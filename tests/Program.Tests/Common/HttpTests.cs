@@ -130,8 +130,10 @@ namespace Program.Tests.Common
                 WebFileDownload.DownloadFileSync(url, new Hashtable { { "k", "v" } }, Path.Combine(dir, "4.pdf"));
                 WebFileDownload.DownloadFileOtptSync(url, new Hashtable { { "k", "v" } }, Path.Combine(dir, "5.pdf"));
                 WebFileDownload.DownloadFileAsync(server.Url + "/none", new Hashtable { { "fileNm", Path.Combine(dir, "6.pdf") } }, client, completed);
+                // A server that can't be reached: the error reaches the callback, and the caller is released.
+                WebFileDownload.DownloadFileAsync("http://127.0.0.1:1/none", new Hashtable { { "fileNm", Path.Combine(dir, "7.pdf") } }, client, completed);
 
-                Assert.Equal(new[] { "True:True:1.pdf", "True:True:2.pdf", "True:True:3.pdf", "True:False:6.pdf" }, done);
+                Assert.Equal(new[] { "True:True:1.pdf", "True:True:2.pdf", "True:True:3.pdf", "True:False:6.pdf", "True:False:7.pdf" }, done);
                 Assert.Equal(5000, progress);
                 Assert.All(new[] { 1, 2, 3, 4, 5 }, i => Assert.Equal(Bytes(5000), File.ReadAllBytes(Path.Combine(dir, i + ".pdf"))));
                 var requests = server.Requests().Where(r => r.Path.StartsWith("/files")).ToList();
@@ -168,8 +170,9 @@ namespace Program.Tests.Common
                 ins.DownloadFileAsync(url, new Hashtable { { "fileNm", Path.Combine(dir, "7.pdf") } }, client, completed);
                 Assert.True(lastDone.Wait(10000));
                 Assert.False(ins.DownloadFileSync(server.Url + "/none", new Hashtable(), Path.Combine(dir, "8.pdf")));
+                ins.DownloadFileOtptAsync("http://127.0.0.1:1/none", new Hashtable(), Path.Combine(dir, "9.pdf"), client, completed);
 
-                Assert.Equal(new[] { "True:1.pdf", "True:3.pdf", "True:4.pdf", "True:7.pdf" }, done);
+                Assert.Equal(new[] { "True:1.pdf", "True:3.pdf", "True:4.pdf", "True:7.pdf", "False:9.pdf" }, done);
                 Assert.All(new[] { 1, 2, 3, 4, 5, 6, 7 }, i => Assert.Equal(Bytes(5000), File.ReadAllBytes(Path.Combine(dir, i + ".pdf"))));
                 var requests = server.Requests().Where(r => r.Path.StartsWith("/files")).ToList();
                 Assert.Equal(("{\"bizData\":{\"fileNm\":\"" + Path.Combine(dir, "1.pdf").Replace("\\", "\\\\") + "\"}}", "", "tk"), (requests[0].Body, Header(requests[0], "SC-Token"), Header(requests[0], "SC-TraceId")));
@@ -203,14 +206,56 @@ namespace Program.Tests.Common
                 Assert.Equal("{\"v\":\"가\"}", HttpUtils.GetUrlContents(url + "?x=a b&y=1"));
                 Assert.Equal("{\"v\":\"가\"}", new WebDownload { Timeout = 5000 }.DownloadString(url));
                 SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "1" } }, Path.Combine(dir, "1.pdf"), null, null);
+                File.WriteAllBytes(Path.Combine(dir, "2.pdf"), Bytes(6000));
                 SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "2" } }, Path.Combine(dir, "2.pdf"), null, null);
                 Assert.Equal(Bytes(5000), File.ReadAllBytes(Path.Combine(dir, "2.pdf")));
+                // A missing file and a server that can't be reached: the caller gets the error.
+                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync(server.Url + "/none", new Hashtable(), Path.Combine(dir, "3.pdf"), null, null));
+                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync("http://127.0.0.1:1/none", new Hashtable(), Path.Combine(dir, "3.pdf"), null, null));
 
                 var requests = server.Requests();
                 Assert.Equal(new[] { "GET", "GET", "GET", "POST", "GET", "GET", "GET", "GET", "POST", "POST", "POST", "GET" }, requests.Take(12).Select(r => r.Method));
                 Assert.Equal(("auth1", "auth2", "{\"b\":2}"), (Header(requests[7], "authentication"), Header(requests[8], "authentication"), requests[8].Body));
                 Assert.Equal("x=a%2520b&y=1", requests[10].Body);
-                Assert.Equal("{\"dma_downloadFile\":{\"id\":\"2\"}}", requests.Last().Body);
+                Assert.Equal("{\"dma_downloadFile\":{\"id\":\"2\"}}", requests.Last(r => r.Path == "/files/a.pdf").Body);
+
+                // A command to the channel servlet of the application server's host.
+                server.Put("/ecv/servlet/ECVChannelSvl.json", "{\"meta\":{\"isErr\":false},\"data\":{\"k\":\"v\"}}");
+                Assert.Equal("v", su.GetValue(su.CallCmd("C1", "a=1"), "k"));
+                Assert.Equal("/ecv/servlet/ECVChannelSvl?cmd_class=C1&a=1", server.Requests().Last().Path);
+            }
+        }
+
+        // Each blocking download waits for its own reply: another download ending meanwhile does not release it.
+        [Fact]
+        public void BlockingDownloadsWaitForTheirOwnReply()
+        {
+            using (var server = new StubServer())
+            {
+                CommonSession.Start(server);
+                server.Put("/files/a.pdf", Bytes(10));
+                string dir = TestDirs.NewTemp();
+                var client = new SOLNORENDownload();
+                AsyncCompletedEventHandler completed = (s, e) => { };
+                var downloads = new Action<string, string>[]
+                {
+                    (url, file) => SolnorenHttp.DownloadFileAsync(url, new Hashtable(), file, null, null),
+                    (url, file) => WebFileDownload.DownloadFileAsync(url, new Hashtable { { "fileNm", file } }, client, completed),
+                    (url, file) => WebFileDownloadIns.Instance.DownloadFileOtptAsync(url, new Hashtable(), file, client, completed),
+                };
+                foreach (var download in downloads)
+                {
+                    var received = new ManualResetEventSlim();
+                    var release = new ManualResetEventSlim();
+                    string held = Program.Tests.TorriNex.SCHttpTests.ServeOnce(200, null, "held", () => { received.Set(); release.Wait(10000); });
+                    var first = Task.Run(() => download(held, Path.Combine(dir, "held.pdf")));
+                    Assert.True(received.Wait(10000));
+                    download(server.Url + "/files/a.pdf", Path.Combine(dir, "a.pdf"));
+                    Assert.False(first.Wait(500));
+                    release.Set();
+                    Assert.True(first.Wait(10000));
+                    Assert.Equal("held", File.ReadAllText(Path.Combine(dir, "held.pdf")));
+                }
             }
         }
     }

@@ -56,12 +56,12 @@ namespace Program.Tests.Common
                     Assert.Equal("new", File.ReadAllText(Path.Combine(Application.StartupPath, dll)));
                     Assert.Empty(update.GetUpdateFileList());
 
-                    // A file the server lacks is not updated: nothing stands in its place, the local version stays.
+                    // A file the server lacks is not updated: the installed file and the local version stay.
                     server.Put("/up/SolnorenCaseRecord_files.ini", "[Bin]\r\n" + dll + "=1.0.0.3\r\n");
                     File.Delete(Path.Combine(server.DataDir, "up", "SolnorenCaseRecord", "Bin", dll));
                     Assert.True(await update.DownloadUpdateIniFileAsync());
                     Assert.False(await update.UpdateIndividuallyAsync(dll, "SolnorenCaseRecord"));
-                    Assert.False(File.Exists(Path.Combine(Application.StartupPath, dll)));
+                    Assert.Equal("new", File.ReadAllText(Path.Combine(Application.StartupPath, dll)));
                     Assert.Equal("1.0.0.2", SCIni.GetEntryValue("Bin", dll, Dat("SolnorenCaseRecord_files.ini")));
 
                     server.Put("/up/SolnorenCaseRecord_files.ini", "[Install]\r\nFullInstallVer=2\r\n");

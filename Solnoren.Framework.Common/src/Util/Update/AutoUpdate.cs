@@ -424,7 +424,9 @@ namespace Solnoren.Framework.Common.Util.Update
         /// <returns></returns>
         public async Task<bool> DownloadFileAsync(string url, string filePath)
         {
-            FileInfo fi = new FileInfo(filePath);
+            // The download goes to a temp file beside the target, which it replaces only once
+            // complete, so a failed request leaves the file in place.
+            FileInfo fi = new FileInfo(filePath + ".tmp");
             if (fi.Exists)
             {
                 fi.Delete();
@@ -433,7 +435,7 @@ namespace Solnoren.Framework.Common.Util.Update
             {
                 using (WebClient client = new WebClient() { Proxy = null })
                 {
-                    await client.DownloadFileTaskAsync(url, filePath);
+                    await client.DownloadFileTaskAsync(url, fi.FullName);
                 }
             }
             catch (WebException e)
@@ -449,7 +451,13 @@ namespace Solnoren.Framework.Common.Util.Update
                 fi.Delete();
                 return false;
             }
-            return fi.Exists;
+            if (fi.Exists)
+            {
+                File.Copy(fi.FullName, filePath, true);
+                fi.Delete();
+                return true;
+            }
+            return false;
         }
 
         /// <summary>
