@@ -33,7 +33,7 @@ namespace Solnoren.Framework.Common.Util
             frmMain.Move += new EventHandler(frmMain_Move);
             frmMain.SizeChanged += new EventHandler(FrmMain_SizeChanged);
             this.dockManager.EndDocking += OnEndDocking;
-            prevPoint = new Point(0, 0);
+            prevPoint = frmMain.Location;
 
             // The dock manager's host form is registered as a snap target too, so floating panels
             // can snap to it.
@@ -110,7 +110,8 @@ namespace Solnoren.Framework.Common.Util
                 int movingY = frmMain.Location.Y - prevPoint.Y;
                 foreach (var key in floatForms.Keys)
                 {
-                    var snapEdge = floatForms[key].SnapEdges;
+                    // Only the edges snapped to the main form follow it.
+                    var snapEdge = floatForms[key].GetSnapEdgesWith(GetFloatPanelBy(frmMain));
                     var dockPanel = key as DockPanel;
                     if (dockPanel != null && dockPanel.Controls.Count > 0 && dockPanel.Controls[0] != null)
                     {
@@ -147,7 +148,7 @@ namespace Solnoren.Framework.Common.Util
             {
                 foreach (var key in floatForms.Keys)
                 {
-                    var snapEdge = floatForms[key].SnapEdges;
+                    var snapEdge = floatForms[key].GetSnapEdgesWith(GetFloatPanelBy(frmMain));
                     var dockPanel = key as DockPanel;
                     if (dockPanel != null && dockPanel.Controls.Count > 0 && dockPanel.Controls[0] != null)
                     {
@@ -391,6 +392,14 @@ namespace Solnoren.Framework.Common.Util
                 {
                     return SnapIntersections.Keys.Aggregate(SnapEdge.None, (r, x) => r | x);
                 }
+            }
+
+            /// <summary>
+            /// The edges that touch the given form.
+            /// </summary>
+            public SnapEdge GetSnapEdgesWith(SnapForm form)
+            {
+                return SnapIntersections.Where(x => x.Value.IntersectedForms.Contains(form)).Aggregate(SnapEdge.None, (r, x) => r | x.Key);
             }
 
             public Rectangle Bounds { get { return Form.Bounds; } }

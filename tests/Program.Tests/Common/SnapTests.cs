@@ -20,9 +20,11 @@ namespace Program.Tests.Common
                 main.Show();
                 var manager = new DockManager(main);
                 DockPanel a = Float(manager, new Point(700, 0), new Size(100, 200)), b = Float(manager, new Point(0, 500), new Size(300, 100));
+                DockPanel c = Float(manager, new Point(700, 400), new Size(100, 100));
                 // Panels already floating take part from their first move (the drag raises EndDocking).
                 using (a.FloatForm)
                 using (b.FloatForm)
+                using (c.FloatForm)
                 using (var helper = new SnapHighlightHelper(main, manager))
                 {
                     a.FloatLocation = new Point(400, 100);
@@ -31,12 +33,17 @@ namespace Program.Tests.Common
                     Assert.Equal("left bottom|top", Outlined(a) + "|" + Outlined(b));
                     b.FloatLocation = new Point(100, 300);
                     Assert.Equal("left|top", Outlined(a) + "|" + Outlined(b));
+                    // c touches only a, with its left edge.
+                    c.FloatLocation = new Point(500, 100);
+                    Assert.Equal("left", Outlined(c));
 
+                    // A move without a mouse-down (by code or keyboard) counts from where the form stood.
+                    main.Location = new Point(105, 95);
                     helper.NonClientMouseDown();
                     main.Location = new Point(110, 90);
                     main.Location = new Point(130, 80);
                     helper.NonClientMouseUp();
-                    Assert.Equal((new Point(430, 80), new Point(130, 280)), (a.FloatLocation, b.FloatLocation));
+                    Assert.Equal((new Point(430, 80), new Point(130, 280), new Point(500, 100)), (a.FloatLocation, b.FloatLocation, c.FloatLocation));
                     Assert.Equal("left|top", Outlined(a) + "|" + Outlined(b));
                 }
             }
