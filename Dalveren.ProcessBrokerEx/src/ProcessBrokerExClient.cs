@@ -15,6 +15,11 @@ namespace Dalveren.ProcessBrokerEx
     {
         private ClsLogWriter mLog = null;
         private NamedPipeDuplexClient mPipeClient = null;
+        /// <summary>
+        /// The handshake that ConnectAsync started and that has not yet ended; Close and Dispose
+        /// drop it, so that no pipe is opened for it.
+        /// </summary>
+        private object mHandshake = null;
         private IProcessBrokerExClientEvents CallbackEventObject = null;
 
         private string mProject = string.Empty;
@@ -195,6 +200,17 @@ namespace Dalveren.ProcessBrokerEx
 
             mLog?.SetLogMessage($"+++++++ START {this.mPipeName} +++++++");
 
+            // A client already there is let go first, with its handlers, so that its pipes don't
+            // stay open and its late events don't reach the new client.
+            if (mPipeClient != null)
+            {
+                mPipeClient.DataReadEvent -= OnMessageEvent;
+                mPipeClient.OpenedEvent -= OnOpenedEvent;
+                mPipeClient.ClosedEvent -= OnClosedEvent;
+                mPipeClient.ErrorOccurredEvent -= OnErrorEvent;
+                Close();
+            }
+
             // The pipes start connecting only once the handlers are attached.
             this.mPipeClient = new NamedPipeDuplexClient(mPipeName, this.Timeout * 1000, mEncoding, mLog);
             mPipeClient.DataReadEvent += OnMessageEvent;
@@ -215,8 +231,9 @@ namespace Dalveren.ProcessBrokerEx
 
             try
             {
-                // A non-null client counts as connected, even while its pipe is still opening.
-                if (mPipeClient != null)
+                // A non-null client counts as connected, even while its pipe is still opening, and
+                // so does a handshake still running.
+                if (mPipeClient != null || mHandshake != null)
                 {
                     mLog?.SetLogMessage("[ConnectAsync] already connected");
                     return true;
@@ -246,7 +263,8 @@ namespace Dalveren.ProcessBrokerEx
                 mLog?.SetLogMessage($"[ConnectAsync] handshakeServerName : {handshakeServerName} ");
 
                 //#1 비동기 연결 시작
-                ConnectAsyncInternal(handshakeServerName).ConfigureAwait(false);
+                mHandshake = new object();
+                ConnectAsyncInternal(handshakeServerName, mHandshake).ConfigureAwait(false);
 
                 return true;
             }
@@ -258,12 +276,15 @@ namespace Dalveren.ProcessBrokerEx
             }
         }
 
-        private async Task ConnectAsyncInternal(string handshakeServerName)
+        private async Task ConnectAsyncInternal(string handshakeServerName, object handshake)
         {
             try
             {
                 //#1. 비동기 handshake 수행
                 string pipeName = await DoHandshakeAsync(handshakeServerName);
+                // Closed or disposed while the handshake ran: no pipe is opened.
+                if (handshake != mHandshake) return;
+                mHandshake = null;
                 if (string.IsNullOrEmpty(pipeName))
                 {
                     OnErrorEvent(this, "Fail to connect Handshake Server");
@@ -278,6 +299,7 @@ namespace Dalveren.ProcessBrokerEx
             }
             catch (Exception ex)
             {
+                if (handshake == mHandshake) mHandshake = null;
                 mLog?.SetLogMessage($"[ConnectAsyncInternal][Exception] {ex.Message}");
                 mLog?.SetLogMessage(ex.StackTrace ?? "");
                 OnErrorEvent(this, ex.Message);
@@ -346,6 +368,7 @@ namespace Dalveren.ProcessBrokerEx
             try
             {
                 mLog?.SetLogMessage("[Close] ");
+                mHandshake = null;
 
                 if (mPipeClient != null)
                 {
@@ -372,6 +395,7 @@ namespace Dalveren.ProcessBrokerEx
         {
             if (!disposedValue)
             {
+                mHandshake = null;
                 if (mPipeClient != null)
                 {
                     mPipeClient?.Close();

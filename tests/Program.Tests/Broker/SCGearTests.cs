@@ -120,6 +120,36 @@ namespace Program.Tests.Broker
             Assert.False(SCUtil.OpenHelp("000100"));
         }
 
+        // One pipe at a time: a second ConnectAsync during the handshake starts none, a pipe connected
+        // by name replaces the open one, and a Close during the handshake leaves no pipe to open.
+        [Fact]
+        public void Client_KeepsOnePipe_AndOpensNoneAfterClose()
+        {
+            using (var broker = new BrokerProcess(Key))
+            using (var client = new ProcessBrokerExClient())
+            {
+                int opened = 0;
+                client.OnOpen += (s, e) => Interlocked.Increment(ref opened);
+                Assert.True(client.ConnectAsync());
+                Assert.True(client.ConnectAsync());
+                broker.WaitLine(l => l.StartsWith("open "));
+                Thread.Sleep(1000);
+                Assert.Equal(1, opened);
+                Assert.Single(broker.Lines().Where(l => l.StartsWith("handshake ")));
+
+                client.ConnectByPipeName("ProcessBrokerEx_none");
+                broker.WaitLine(l => l.StartsWith("closed ProcessBrokerEx_"));
+
+                client.Close();
+                opened = 0;
+                Assert.True(client.ConnectAsync());
+                client.Close();
+                broker.WaitLine(l => l.StartsWith("handshake "), 1);
+                Thread.Sleep(2000);
+                Assert.Equal(0, opened);
+            }
+        }
+
         [Fact]
         public void Close_EndsWithUserClose()
         {
