@@ -89,7 +89,8 @@ namespace Program.Tests.EltaVia
         [Fact]
         public void UpdateProcess_ReplacesChangedDocumentsAndAppendsNewOnesInTheMergedRecord()
         {
-            // Two merged records: "Other" has nothing selected and comes first; "Main" gets document 001 replaced and 003 added.
+            // Two merged records: "Other" has nothing selected and comes first; "M Main", a name with a space, gets document 001
+            // replaced and 003 added, in place.
             File.WriteAllBytes(Path.Combine(outDir, "M_Other.pdf"), Pdf("B"));
             File.WriteAllBytes(Path.Combine(outDir, "M Main.pdf"), Pdf("old-1", "old-2", "B"));
             var manager = NewManager();
