@@ -252,8 +252,15 @@ namespace Solnoren.Framework.Common.Util
 
         void UnregisterFloatPanel(Control control) {
             if (floatForms.ContainsKey(control)) {
-                // The entry's SnapIntersections are not cleared, so partner forms can still hold
-                // references to this SnapForm.
+                // The entry's intersections are dropped, as in CheckSnapInersections, and the
+                // partners repainted, so no partner keeps an edge against this SnapForm.
+                SnapForm snapForm = floatForms[control];
+                foreach (var kvp in snapForm.SnapIntersections.ToList())
+                {
+                    snapForm.SnapIntersections.Remove(kvp.Key);
+                    kvp.Value.RemoveForm(snapForm);
+                    kvp.Value.IntersectedForms.ForEach(x => x.Invalidate());
+                }
                 floatForms.Remove(control);
 
                 DockPanel dp = control as DockPanel;

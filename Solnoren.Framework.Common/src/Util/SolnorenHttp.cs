@@ -229,7 +229,7 @@ namespace Solnoren.Framework.Common.Util
                         jt = jobj["data"];
 
                     // Server Log가 있으면 기록하고 root에서 제거
-                    var serverLog = jt["serverLog"];
+                    var serverLog = (jt as JObject)?["serverLog"];
                     if (serverLog != null)
                     {
                         var l = serverLog.ToObject<string>();
@@ -250,9 +250,10 @@ namespace Solnoren.Framework.Common.Util
                         // data. After "@" it would look up a data member under data.
                         if (iStart == 0 && token == "data")
                             continue;
-                        // A missing step ends the walk with null, and the result is then
-                        // default(T) instead of an exception.
-                        jt = jt[token];
+                        // A missing step, or a step below a value that is not an object (a
+                        // missing, null or array data), ends the walk with null, and the result
+                        // is then default(T) instead of an exception.
+                        jt = (jt as JObject)?[token];
                         if (jt == null)
                             break;
                     }
@@ -696,7 +697,8 @@ namespace Solnoren.Framework.Common.Util
 
         /// <summary>
         /// First async stage: writes the body, then starts the response stage. A failure here ends
-        /// the download: the stream is closed and the waiting caller released with the error.
+        /// the download: the stream is closed, and the completion handler and the waiting caller
+        /// get the error.
         /// </summary>
         private static void GetRequestStreamCallback(IAsyncResult asynchronousResult)
         {
@@ -719,6 +721,7 @@ namespace Solnoren.Framework.Common.Util
             {
                 postStream?.Close();
                 reqParam.Error = e;
+                reqParam.CompleteEvent?.Invoke(reqParam.Client, new AsyncCompletedEventArgs(e, false, reqParam.FileName));
                 reqParam.Done.Set();
             }
         }
@@ -768,7 +771,9 @@ namespace Solnoren.Framework.Common.Util
                 if (response != null)
                     response.Close();
 
-                // This always runs, so the caller is released on success and on failure alike.
+                // This always runs, so the completion handler is called and the caller released on
+                // success and on failure alike.
+                reqParam.CompleteEvent?.Invoke(reqParam.Client, new AsyncCompletedEventArgs(reqParam.Error, false, fileName));
                 reqParam.Done.Set();
             }
         }

@@ -267,30 +267,37 @@ namespace Solnoren.Framework.Common.Util
             catch (ProtocolViolationException exp)
             {
                 SCLog.Info("파일 동기 다운로드 ProtocolViolationException : " + exp.Message);
+                throw;
             }
             catch (DirectoryNotFoundException exp)
             {
                 SCLog.Info("파일 동기 다운로드 DirectoryNotFoundException : " + exp.Message);
+                throw;
             }
             catch (System.InvalidOperationException exp)
             {
                 SCLog.Info("파일 동기 다운로드 InvalidOperationException : " + exp.Message);
+                throw;
             }
             catch (System.IO.PathTooLongException exp)
             {
                 SCLog.Info("파일 동기 다운로드 PathTooLongException : " + exp.Message);
+                throw;
             }
             catch (System.ArgumentNullException exp)
             {
                 SCLog.Info("파일 다운로드 ArgumentNullException : " + exp.Message);
+                throw;
             }
             catch (System.ArgumentException exp)
             {
                 SCLog.Info("파일 다운로드 ArgumentException : " + exp.Message);
+                throw;
             }
             catch (System.IO.IOException exp)
             {
                 SCLog.Info("파일 다운로드 IOException : " + exp.Message);
+                throw;
             }
         }
         private static void GetRequestStreamCallback(IAsyncResult asyncResult)

@@ -437,8 +437,8 @@ namespace TorriNex.Component
                 }
 
                 // An empty result from the court-specific conversion is the only sign of failure.
-                // That method has already shown the reason.
-                if (SCUtil.IsEmpty(GetCortUserCsNo(cortCd, dbCsNo)))
+                // That method has already shown the reason when isOtptMsg is set.
+                if (SCUtil.IsEmpty(GetCortUserCsNo(cortCd, dbCsNo, isOtptMsg)))
                 {
                     return false;
                 }
@@ -492,6 +492,7 @@ namespace TorriNex.Component
         /// </summary>
         /// <param name="cortCd"></param>
         /// <param name="dbCsNo"></param>
+        /// <param name="isOtptMsg">메세지 보여주기</param>
         /// <returns></returns>
         /// <example>
         /// <para> SCLib.GetCortUserCsNo(해당소스) </para>
@@ -499,7 +500,7 @@ namespace TorriNex.Component
         /// <para>          csDvs = 20151560000001 </para>
         /// <para> 결과값 : 15780001 </para>
         /// </example>
-        public static string GetCortUserCsNo(string cortCd, string dbCsNo)
+        public static string GetCortUserCsNo(string cortCd, string dbCsNo, bool isOtptMsg = true)
         {
             try
             {
@@ -510,7 +511,7 @@ namespace TorriNex.Component
 
                 if (csNo.Length != 20)
                 {
-                    SCUtil.ShowMsg("오류", "잘못된 사건번호 입니다. >> " + csNo);
+                    if (isOtptMsg) { SCUtil.ShowMsg("오류", "잘못된 사건번호 입니다. >> " + csNo); }
                     return "";
                 }
                 var csYr = csNo.Substring(6, 4);
@@ -518,7 +519,7 @@ namespace TorriNex.Component
                 // Convert throws into the catch.
                 if (Convert.ToInt32(csYr) < 1000 || (Convert.ToInt32(csYr) > 3000))
                 {
-                    SCUtil.ShowMsg("오류", "잘못된 연도입니다. >> " + (Convert.ToInt32(csYr).ToString()));
+                    if (isOtptMsg) { SCUtil.ShowMsg("오류", "잘못된 연도입니다. >> " + (Convert.ToInt32(csYr).ToString())); }
                     return "";
                 }
                 // Only the last two year digits are kept. Example: "2015" becomes "15".
@@ -528,7 +529,7 @@ namespace TorriNex.Component
                 var csDvsNm = GetCsDvsCdToNm(csDvsCd);
                 if (SCUtil.IsEmpty(csDvsNm))
                 {
-                    SCUtil.ShowMsg("오류", "잘못된 사건구분코드입니다. >> " + csDvsCd);
+                    if (isOtptMsg) { SCUtil.ShowMsg("오류", "잘못된 사건구분코드입니다. >> " + csDvsCd); }
                     return "";
                 }
                 int i;
@@ -541,7 +542,7 @@ namespace TorriNex.Component
                 temps = csNo.Substring(i, 20 - i);
                 if (SCUtil.IsEmpty(temps))
                 {
-                    SCUtil.ShowMsg("오류", "사건번호는 1이상이어야 합니다. >> " + temps);
+                    if (isOtptMsg) { SCUtil.ShowMsg("오류", "사건번호는 1이상이어야 합니다. >> " + temps); }
                     return "";
                 }
                 // The result is the 2-digit year, the case type name and the unpadded serial.
@@ -550,15 +551,15 @@ namespace TorriNex.Component
             }
             catch (ArgumentNullException ae)
             {
-                SCUtil.ShowMsg("오류", ae.Message);
+                if (isOtptMsg) { SCUtil.ShowMsg("오류", ae.Message); }
             }
             catch (ArgumentException ae)
             {
-                SCUtil.ShowMsg("오류", ae.Message);
+                if (isOtptMsg) { SCUtil.ShowMsg("오류", ae.Message); }
             }
             catch (Exception e)
             {
-                SCUtil.ShowMsg("오류", e.Message);
+                if (isOtptMsg) { SCUtil.ShowMsg("오류", e.Message); }
             }
             return "";
         }

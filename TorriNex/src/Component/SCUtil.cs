@@ -1144,7 +1144,7 @@ namespace TorriNex.Component
 					{
 						if (SCUtil.IsNumber(range[i]))
 						{
-							range[i] = Convert.ToInt32(range[i], 10).ToString();
+							range[i] = Convert.ToInt64(range[i], 10).ToString();
 						}
 
 						retMap.Add(range[i]);
@@ -1186,7 +1186,7 @@ namespace TorriNex.Component
 				// GetRangeStr produces for filters.
 				if (SCUtil.IsNumber(str))
 				{
-					str = Convert.ToInt32(str).ToString();
+					str = Convert.ToInt64(str).ToString();
 				}
 				for (int i = 0; !result && i < filters.Length; i++)
 				{

@@ -36,12 +36,17 @@ namespace Program.Tests.Common
                 CommonSession.Start(server);
                 server.Put("/dev/case/list.json", "{\"status\":200,\"data\":{\"serverLog\":\"{\\\"sql\\\":1}\",\"csNo\":\"A1\",\"count\":2}}");
                 server.Put("/dev/case/bad.json", "{\"errors\":{\"errorMessage\":\"no case\"}}");
+                server.Put("/dev/case/rows.json", "{\"data\":[{\"csNo\":\"A1\"}]}");
+                server.Put("/dev/case/none.json", "{\"status\":200}");
                 var dac = new CaseDac();
 
                 Assert.Equal("A1", dac.Post<string>("list", new { UserId = "u1" }, "data/csNo"));
                 Assert.Equal(2, await dac.PostAsync<int>("/list", new Hashtable(), "count"));
                 Assert.Equal(200, dac.Post<int>("list", new Hashtable { { "userId", "u2" } }, "@status"));
                 Assert.Equal("no case", (await Assert.ThrowsAsync<RestfulServiceException>(() => dac.PostAsync<string>("bad", null, "x"))).Message);
+                // A data that is an array is taken whole, and a path below a missing data gives default.
+                Assert.Equal("A1", dac.Post<List<Dictionary<string, string>>>("rows", null, "data")[0]["csNo"]);
+                Assert.Equal((null, 0), (dac.Post<string>("none", null, "csNo"), dac.Post<int>("rows", null, "data/count")));
 
                 var bodies = server.Requests().Where(r => r.Path == "/dev/case/list").Select(r => JObject.Parse(r.Body)).ToList();
                 Assert.Equal(new[] { "u1|True", "|True", "u2|True" }, bodies.Select(b => b["userId"] + "|" + b["requestServerLog"]));
@@ -141,6 +146,8 @@ namespace Program.Tests.Common
                 Assert.Equal(("{\"k\":\"v\"}", "tk"), (requests[1].Body, Header(requests[1], "SC-Token")));
                 Assert.Equal(("", "tk"), (Header(requests[2], "SC-Token"), Header(requests[2], "SC-TraceId")));
                 Assert.Equal("t+k", Header(requests[4], "SC-Token"));
+                // A file that can't be written reaches the caller.
+                Assert.ThrowsAny<IOException>(() => WebFileDownload.DownloadFileSync(url, new Hashtable(), Path.Combine(dir, "none", "4.pdf")));
             }
         }
 
@@ -177,6 +184,7 @@ namespace Program.Tests.Common
                 var requests = server.Requests().Where(r => r.Path.StartsWith("/files")).ToList();
                 Assert.Equal(("{\"bizData\":{\"fileNm\":\"" + Path.Combine(dir, "1.pdf").Replace("\\", "\\\\") + "\"}}", "", "tk"), (requests[0].Body, Header(requests[0], "SC-Token"), Header(requests[0], "SC-TraceId")));
                 Assert.Equal("smk", (string)JObject.Parse(requests[4].Body)["smkiToken"]);
+                Assert.ThrowsAny<IOException>(() => WebFileDownloadExternal.DownloadFileSync(url, new { k = "v" }, Path.Combine(dir, "none", "2.pdf")));
 
                 bool allDone = false;
                 client.DownloadFileAllCompleted += () => allDone = true;
@@ -205,13 +213,17 @@ namespace Program.Tests.Common
                 Assert.Throws<WebException>(() => SolnorenHttp.PostSmlr(server.Url + "/none", "auth2", "{}"));
                 Assert.Equal("{\"v\":\"가\"}", HttpUtils.GetUrlContents(url + "?x=a b&y=1"));
                 Assert.Equal("{\"v\":\"가\"}", new WebDownload { Timeout = 5000 }.DownloadString(url));
-                SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "1" } }, Path.Combine(dir, "1.pdf"), null, null);
+                var client = new SOLNORENDownload();
+                var done = new List<string>();
+                AsyncCompletedEventHandler completed = (s, e) => done.Add((s == client) + ":" + (e.Error == null) + ":" + Path.GetFileName((string)e.UserState));
+                SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "1" } }, Path.Combine(dir, "1.pdf"), client, completed);
                 File.WriteAllBytes(Path.Combine(dir, "2.pdf"), Bytes(6000));
                 SolnorenHttp.DownloadFileAsync(server.Url + "/files/a.pdf", new Hashtable { { "id", "2" } }, Path.Combine(dir, "2.pdf"), null, null);
                 Assert.Equal(Bytes(5000), File.ReadAllBytes(Path.Combine(dir, "2.pdf")));
                 // A missing file and a server that can't be reached: the caller gets the error.
-                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync(server.Url + "/none", new Hashtable(), Path.Combine(dir, "3.pdf"), null, null));
-                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync("http://127.0.0.1:1/none", new Hashtable(), Path.Combine(dir, "3.pdf"), null, null));
+                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync(server.Url + "/none", new Hashtable(), Path.Combine(dir, "3.pdf"), client, completed));
+                Assert.Throws<WebException>(() => SolnorenHttp.DownloadFileAsync("http://127.0.0.1:1/none", new Hashtable(), Path.Combine(dir, "4.pdf"), client, completed));
+                Assert.Equal(new[] { "True:True:1.pdf", "True:False:3.pdf", "True:False:4.pdf" }, done);
 
                 var requests = server.Requests();
                 Assert.Equal(new[] { "GET", "GET", "GET", "POST", "GET", "GET", "GET", "GET", "POST", "POST", "POST", "GET" }, requests.Take(12).Select(r => r.Method));

@@ -35,7 +35,10 @@ namespace Program.Tests.Common
                     Assert.Equal("left|top", Outlined(a) + "|" + Outlined(b));
                     // c touches only a, with its left edge.
                     c.FloatLocation = new Point(500, 100);
-                    Assert.Equal("left", Outlined(c));
+                    Assert.Equal(("left", "left right"), (Outlined(c), Outlined(a)));
+                    // Docked, c leaves the snapping, and a's edge against it goes.
+                    c.Dock = DockingStyle.Right;
+                    Assert.Equal("left", Outlined(a));
 
                     // A move without a mouse-down (by code or keyboard) counts from where the form stood.
                     main.Location = new Point(105, 95);

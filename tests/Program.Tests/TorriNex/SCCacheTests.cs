@@ -232,6 +232,10 @@ namespace Program.Tests.TorriNex
                 Assert.Equal((true, false), (SCLib.IsValidEml("a.b@court.go.kr"), SCLib.IsValidEml("a@")));
                 Assert.Equal((true, false), (SCLib.IsValidYmd("20240229"), SCLib.IsValidYmd("20230229")));
                 Assert.True(SCLib.IsValidMblTelNo("010-1234-5678"));
+                // The no-message check: a bad year or case type is false, with no dialog.
+                Assert.Equal((true, false, false), (SCLib.IsValidCsNoNoMsg(dbCsNo), SCLib.IsValidCsNoNoMsg("0999" + dbCsNo.Substring(4)), SCLib.IsValidCsNoNoMsg(dbCsNo.Substring(0, 4) + "999" + dbCsNo.Substring(7))));
+                // A range filter over values beyond int: a 14-digit case number matches itself.
+                Assert.Equal(new[] { dbCsNo }, SCUtil.SetRange(new[] { new { csNo = dbCsNo }, new { csNo = "7" } }, "csNo", dbCsNo, true, false));
             }
         }
 
