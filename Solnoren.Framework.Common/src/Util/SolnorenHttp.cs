@@ -626,7 +626,9 @@ namespace Solnoren.Framework.Common.Util
 
                 request.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), reqParam);
                 reqParam.Done.WaitOne();
-                // A failure in either callback reaches the caller here, through the catches below.
+                // The download has ended: the completion handler gets its result, and a failure in
+                // either callback reaches the caller here, through the catches below.
+                completeEvent?.Invoke(client, new AsyncCompletedEventArgs(reqParam.Error, false, filename));
                 if (reqParam.Error != null) throw reqParam.Error;
             }
             catch (WebException e)
@@ -697,8 +699,7 @@ namespace Solnoren.Framework.Common.Util
 
         /// <summary>
         /// First async stage: writes the body, then starts the response stage. A failure here ends
-        /// the download: the stream is closed, and the completion handler and the waiting caller
-        /// get the error.
+        /// the download: the stream is closed and the waiting caller released with the error.
         /// </summary>
         private static void GetRequestStreamCallback(IAsyncResult asynchronousResult)
         {
@@ -721,7 +722,6 @@ namespace Solnoren.Framework.Common.Util
             {
                 postStream?.Close();
                 reqParam.Error = e;
-                reqParam.CompleteEvent?.Invoke(reqParam.Client, new AsyncCompletedEventArgs(e, false, reqParam.FileName));
                 reqParam.Done.Set();
             }
         }
@@ -771,9 +771,7 @@ namespace Solnoren.Framework.Common.Util
                 if (response != null)
                     response.Close();
 
-                // This always runs, so the completion handler is called and the caller released on
-                // success and on failure alike.
-                reqParam.CompleteEvent?.Invoke(reqParam.Client, new AsyncCompletedEventArgs(reqParam.Error, false, fileName));
+                // This always runs, so the caller is released on success and on failure alike.
                 reqParam.Done.Set();
             }
         }
